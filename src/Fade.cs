@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class Fade : MonoBehaviour {
+
+	private float FadeTimer;
+	private bool FadeActive;
+	private bool FadeReset;
+	private Material Mat;
+	private Color color;
+
+	public float FadeTime = 0.5f;
+	public float FadeDelay = 0.5f;
+
+	/// <summary>
+	/// The material and alpha are rewritten every frame, including before FadeOn runs, when the
+	/// alpha of the zero-initialized color is 0.
+	/// </summary>
+	void Update () {
+		Mat = GetComponent<MeshRenderer>().material;
+		if (FadeReset){
+			color.a = 1;
+			FadeReset = false;
+		}
+		if (FadeActive && Time.time > FadeTimer){
+			color = Mat.color;
+			// Alpha drops by deltaTime divided by FadeTime each frame, so 1 reaches 0 in FadeTime
+			// seconds, after the FadeDelay wait.
+			color.a -= (1/FadeTime * Time.deltaTime);
+			if (color.a < 0){
+				Destroy(gameObject);
+			}
+		}
+		Mat.color = color;
+	}
+
+	public void FadeOn (){
+		FadeActive = true;
+		FadeReset = true;
+		FadeTimer = Time.time + FadeDelay;
+	}
+}
