@@ -87,7 +87,7 @@ public class GUIMM : MonoBehaviour
         if (Globals.isMobile) { AdHandler.PrepAd(); }
         // This does not return, so the rest of Update still runs during the frame the language
         // scene is requested.
-        if (Globals.Language == Globals.LanguageType.None) { Application.LoadLevel("Language"); }
+        if (Globals.Language == Globals.LanguageType.Undefined) { Application.LoadLevel("Language"); }
 
             Width = Screen.width;
             Height = Screen.height;

@@ -1,0 +1,130 @@
+// The host's scene builders: what Unity would load from the scenes and prefabs that the project
+// lacks, built from the game's own classes. Art is a blank placeholder named after its field.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public static class Scenes
+{
+	static readonly Dictionary<string, Object> placeholders = new Dictionary<string, Object>();
+
+	// A fresh start of the host: the boot scene on a screen of the given size and platform, with
+	// the saved prefs kept in the given file.
+	public static void Boot(int width, int height, RuntimePlatform platform, string prefsPath)
+	{
+		EngineLoop.Reset();
+		Screen.width = width;
+		Screen.height = height;
+		Application.platform = platform;
+		PlayerPrefs.Open(prefsPath);
+		// Unity's Script Execution Order: ships count themselves before the scripts that read the
+		// count, and GameOver, which zeroes it, runs last.
+		EngineLoop.ExecutionOrder[typeof(ShipHP)] = -100;
+		EngineLoop.ExecutionOrder[typeof(GameOver)] = 100;
+		EngineLoop.SceneBuilder = Build;
+		Build("Boot");
+	}
+
+	public static void Build(string name)
+	{
+		Console.WriteLine("== scene " + name);
+		switch (name)
+		{
+			case "Boot":
+				// InvenControl's Start wipes the inventory, so it comes before Globals, whose Start
+				// loads the saved data.
+				Make("Boot", typeof(InvenControl), typeof(Globals), typeof(RandomNumGen), typeof(GUIStyles),
+					typeof(CombatSounds), typeof(MusicHandler), typeof(GUIBanner));
+				break;
+			case "Language": Menu(typeof(GUILang)); break;
+			case "MM": Menu(typeof(GUIMM)); break;
+			case "Options": Menu(typeof(GUIOptions)); break;
+			case "Credits": Menu(typeof(GUICredits)); break;
+			case "LevelSelect": Menu(typeof(GUILevelSelect)); break;
+			case "Prologue": Menu(typeof(GUIPrologue)); break;
+			case "Epilogue": Menu(typeof(GUIEpilogue)); break;
+			case "Inventory": Menu(typeof(GUIShop), typeof(GUIToolTip), typeof(ShowRoomShipCreator)); break;
+			default:
+				Console.WriteLine("No scene named " + name);
+				break;
+		}
+	}
+
+	static GameObject Menu(params Type[] scripts)
+	{
+		GameObject go = Make(scripts[0].Name, scripts);
+		go.AddComponent<AudioSource>();
+		go.AddComponent<MenuClick>();
+		Wire(go);
+		return go;
+	}
+
+	// One object in the scene with these components, in this order; its art filled.
+	public static GameObject Make(string name, params Type[] components)
+	{
+		GameObject go = new GameObject(name);
+		foreach (Type t in components)
+			go.AddComponent(t);
+		Wire(go);
+		return go;
+	}
+
+	// A prefab: an object outside the scene, for Instantiate to copy.
+	public static GameObject Prefab(string name, params Type[] components)
+	{
+		GameObject go = EngineLoop.Prefab(name);
+		foreach (Type t in components)
+			go.AddComponent(t);
+		return go;
+	}
+
+	// Fills the fields that the Unity editor would: a component field with the object's own
+	// component of that type, the sound prefabs, and every other empty engine-type field with a
+	// blank placeholder named after the field.
+	public static void Wire(GameObject go)
+	{
+		foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+		{
+			foreach (FieldInfo f in b.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (!typeof(Object).IsAssignableFrom(f.FieldType) || f.GetValue(b) as Object != null)
+					continue;
+				if (typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && go.GetComponent(f.FieldType) != null)
+					f.SetValue(b, go.GetComponent(f.FieldType));
+				else if (f.Name == "SoundObject")
+					f.SetValue(b, SoundObject(b is MusicHandler));
+				else
+					f.SetValue(b, Placeholder(f.FieldType, f.Name));
+			}
+		}
+	}
+
+	static GameObject SoundObject(bool music)
+	{
+		return music ? Prefab("SoundObject", typeof(AudioSource), typeof(MusicGOController))
+			: Prefab("SoundObject", typeof(AudioSource), typeof(CleanUp));
+	}
+
+	// Art: a blank texture, clip, font or material, or an empty prefab with the engine part the
+	// field names; one per field name and type.
+	static Object Placeholder(Type type, string name)
+	{
+		string key = type.Name + "/" + name;
+		Object art;
+		if (placeholders.TryGetValue(key, out art))
+			return art;
+		if (type == typeof(Texture) || type == typeof(Texture2D) || type == typeof(AudioClip) || type == typeof(Font) || type == typeof(Material))
+			art = (Object)Activator.CreateInstance(type);
+		else if (type == typeof(GameObject))
+			art = EngineLoop.Prefab(name);
+		else if (type == typeof(ParticleSystem) || type == typeof(Light))
+			art = EngineLoop.Prefab(name).AddComponent(type);
+		else
+			return null;
+		art.name = name;
+		placeholders[key] = art;
+		return art;
+	}
+}
