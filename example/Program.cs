@@ -109,8 +109,10 @@ public static class Program
 				Frames(F(p[1]));
 				break;
 			case "screen":
-				foreach (GUIDraw d in GUI.Draws)
-					Console.WriteLine("  " + d);
+				// A text drawn several times over (its border and shadow) is printed once.
+				for (int i = 0; i < GUI.Draws.Count; i++)
+					if (i == 0 || GUI.Draws[i].Text == null || GUI.Draws[i].Text != GUI.Draws[i - 1].Text)
+						Console.WriteLine("  " + GUI.Draws[i]);
 				break;
 			default:
 				throw new ArgumentException(p[0]);

@@ -84,8 +84,8 @@ public class GUIPrologue : MonoBehaviour {
     }
 
     void OnGUI() {
-        // Brief is fetched again on every OnGUI call because SplitBriefNum strips its first 20
-        // characters; reusing the stored string would shorten it further each frame.
+        // Brief is fetched again on every OnGUI call because SplitBriefNum strips its heading;
+        // reusing the stored string would shorten it further each frame.
         Brief = Briefings.GetMissionBrief(0, Globals.Chapter);
         // Correct brief and seperate out the first part of the first word
         SplitBriefNum();
@@ -266,8 +266,8 @@ public class GUIPrologue : MonoBehaviour {
 
     // Splits the first 20 characters of the brief off into BriefNum
     void SplitBriefNum() {
-        // The per-language value only decides whether BriefNum is set; both Remove calls cut at a
-        // fixed 20 characters. Languages not listed keep 20.
+        // The heading's length in each language is where the subtitle ends and the text begins.
+        // Languages not listed keep 20.
         int id = 20;
         switch (Globals.Language) {
             case Globals.LanguageType.English:
@@ -299,10 +299,10 @@ public class GUIPrologue : MonoBehaviour {
                 break;
         }
         if (Brief.Length > id) {
-            BriefNum = Brief.Remove(20);
+            BriefNum = Brief.Remove(id);
         }
-        // Remove(0, 20) throws ArgumentOutOfRangeException when Brief has fewer than 20
-        // characters, so every briefing text must be at least that long.
-        Brief = Brief.Remove(0, 20);
+        // Remove(0, id) throws ArgumentOutOfRangeException when Brief is shorter than its
+        // heading, so every briefing text must be at least that long.
+        Brief = Brief.Remove(0, id);
     }
 }

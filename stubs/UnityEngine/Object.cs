@@ -261,7 +261,7 @@ namespace UnityEngine
 			{
 				Exception inner = e.InnerException;
 				EngineLoop.Errors.Add(inner);
-				Console.Error.WriteLine(inner.GetType().Name + " in " + GetType().Name + "." + method + ": " + inner.Message + "\n" + inner.StackTrace);
+				Console.Error.WriteLine(inner.GetType().Name + " in " + GetType().Name + "." + method + ": " + inner.Message + "\n" + (inner.StackTrace ?? "").Split('\n')[0]);
 			}
 		}
 	}
