@@ -47,7 +47,10 @@ public static class Scenes
 			case "Epilogue": Menu(typeof(GUIEpilogue)); break;
 			case "Inventory": Menu(typeof(GUIShop), typeof(GUIToolTip), typeof(ShowRoomShipCreator)); break;
 			default:
-				Console.WriteLine("No scene named " + name);
+				if (Combat.IsLevel(name))
+					Combat.Build(name);
+				else
+					Console.WriteLine("No scene named " + name);
 				break;
 		}
 	}

@@ -50,3 +50,11 @@ public static class Play
 
 	public static string Scene { get { return EngineLoop.LoadedScene; } }
 }
+
+public static class Find
+{
+	public static T[] All<T>() { return EngineLoop.Objects.SelectMany(g => g.GetComponents<T>()).ToArray(); }
+	public static T One<T>() { return All<T>().FirstOrDefault(); }
+	public static GUIDraw Draw(string name) { return GUI.Draws.LastOrDefault(d => d.Texture == name || d.Text == name); }
+	public static GUIDraw[] Draws(string name) { return GUI.Draws.Where(d => d.Texture == name || d.Text == name).ToArray(); }
+}
