@@ -136,12 +136,36 @@ public static class Combat
 			guns.AI = false;
 			guns.Fire = true;
 			go.AddComponent<PlayerControl>();
-			go.AddComponent<PlayerAbilityHandler>();
+			PlayerAbilityHandler ability = go.AddComponent<PlayerAbilityHandler>();
+			ability.EMP = Field("EMP", typeof(EMPEffector), 300);
+			ability.IncinerationField = Field("IncinerationField", typeof(IncinerationField), 30);
+			ability.DefenceDrone = Drone("DefenceDrone", AgentStatSetUp.AgentBaseType.AttackDroneWeak, FirePointControl.FirePointConfig.DefenceDrones);
+			ability.AssualtDrones = Drone("AssualtDrones", AgentStatSetUp.AgentBaseType.AttackDroneWeak, FirePointControl.FirePointConfig.AttackDrones);
+			ability.ShieldDrones = Drone("ShieldDrones", AgentStatSetUp.AgentBaseType.ShieldDrone, FirePointControl.FirePointConfig.DefenceDrones);
+			ability.OrbiterGO = Scenes.Prefab("Orbiter", typeof(OrbiterControl));
 			GameObject shield = EngineLoop.Prefab(name + "Shield");
 			shield.tag = "Shield";
 			shield.AddComponent<Collider>().size = new Vector3(30, 30, 30);
 			shield.AddComponent<ShieldController>();
 			shield.transform.parent = go.transform;
+			Scenes.Wire(go);
+			return go.GetComponent<Rigidbody>();
+		}
+
+		// An ability's field: a trigger box of the given size that carries the ability's script.
+		static Rigidbody Field(string name, Type script, float size)
+		{
+			GameObject go = Scenes.Prefab(name, typeof(Rigidbody), typeof(Collider), script);
+			go.GetComponent<Collider>().size = new Vector3(size, size, size);
+			Scenes.Wire(go);
+			return go.GetComponent<Rigidbody>();
+		}
+
+		Rigidbody Drone(string name, AgentStatSetUp.AgentBaseType type, FirePointControl.FirePointConfig points)
+		{
+			GameObject go = Ship(name, "Ally", type, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, points);
+			go.GetComponent<FirePointControl>().Fire = true;
+			go.AddComponent<OrbitController>();
 			Scenes.Wire(go);
 			return go.GetComponent<Rigidbody>();
 		}
@@ -181,8 +205,8 @@ public static class Combat
 			CombatSpawner s = go.GetComponent<CombatSpawner>();
 			s.Direction = direction;
 			s.HumanAlly = Ally("HumanAlly", AgentStatSetUp.AgentBaseType.AllyHuman, ShipWeaponConfiguration.WeaponConfigType.AllyHuman, FirePointControl.FirePointConfig.G1);
-			s.MercAlly = Ally("MercAlly", AgentStatSetUp.AgentBaseType.AllyHuman, ShipWeaponConfiguration.WeaponConfigType.AllyHuman, FirePointControl.FirePointConfig.G1);
-			s.AllyAlien = Ally("AllyAlien", AgentStatSetUp.AgentBaseType.AllyAlien, ShipWeaponConfiguration.WeaponConfigType.AllyHuman, FirePointControl.FirePointConfig.G1);
+			s.MercAlly = Ally("MercAlly", AgentStatSetUp.AgentBaseType.AllyHuman, ShipWeaponConfiguration.WeaponConfigType.AllyAlienMerc, FirePointControl.FirePointConfig.G1);
+			s.AllyAlien = Ally("AllyAlien", AgentStatSetUp.AgentBaseType.AllyAlien, ShipWeaponConfiguration.WeaponConfigType.AllyAlienMerc, FirePointControl.FirePointConfig.G1);
 			s.AlienDroneAlly = Ally("AlienDroneAlly", AgentStatSetUp.AgentBaseType.AllyHuman, ShipWeaponConfiguration.WeaponConfigType.AllyHuman, FirePointControl.FirePointConfig.G1);
 			s.HumanAI = HumanAI;
 			s.MercAI = Hostile("MercAI", AgentStatSetUp.AgentBaseType.AlienMercLight, ShipWeaponConfiguration.WeaponConfigType.AIAlienMercLight, FirePointControl.FirePointConfig.G3AlienLight);

@@ -24,7 +24,7 @@ public class PlayerStatSetUp : MonoBehaviour {
 		case Globals.ShipType.PlayerHuman: 	HP=20; Shield=0; ShieldRegen=0.1f; ShieldSize=1; Armour=0; Speed=12; break;
 		case Globals.ShipType.PlayerAdvHuman: 	HP=20; Shield=0; ShieldRegen=0.5f; ShieldSize=1.2f; Armour=0.2f; Speed=10; break;
 		case Globals.ShipType.PlayerMerc: 	HP=30; Shield=0; ShieldRegen=0.6f; ShieldSize=1; Armour=0.2f; Speed=14; break;
-		case Globals.ShipType.AllyAlien: 	HP=40; Shield=0; ShieldRegen=0.8f; ShieldSize=1.2f; Armour=0.2f; Speed=13; break;
+		case Globals.ShipType.PlayerAllyAlien: 	HP=40; Shield=0; ShieldRegen=0.8f; ShieldSize=1.2f; Armour=0.2f; Speed=13; break;
 		case Globals.ShipType.PlayerHumanAdvLight: 	HP=40; Shield=0; ShieldRegen=1; ShieldSize=0.8f; Armour=0; Speed=15; break;
 		// Any unlisted type gets these stats so every field is always assigned.
 		default: HP=40; Shield=0; ShieldRegen=0.1f; ShieldSize=1; Armour=0; Speed=15; break;//stop null errors

@@ -90,7 +90,9 @@ namespace UnityEngine
 		{
 			foreach (Rigidbody rb in Objects.SelectMany(go => go.components.OfType<Rigidbody>()).ToArray())
 				rb.transform.position = rb.transform.position + rb.velocity * Time.deltaTime;
-			Collider[] all = Objects.SelectMany(go => go.components.OfType<Collider>()).ToArray();
+			// An object joins the physics once its scripts have started, as in Unity.
+			Collider[] all = Objects.Where(go => go.components.OfType<MonoBehaviour>().All(b => b.started))
+				.SelectMany(go => go.components.OfType<Collider>()).ToArray();
 			HashSet<Tuple<Collider, Collider>> now = new HashSet<Tuple<Collider, Collider>>();
 			for (int i = 0; i < all.Length; i++)
 				for (int j = i + 1; j < all.Length; j++)
