@@ -409,7 +409,7 @@ public class GUIShop : MonoBehaviour {
 			if (ConvMP.x > SellR.xMin && ConvMP.x < SellR.xMax && ConvMP.y > SellR.yMin && ConvMP.y < SellR.yMax)
 			{
 				// Walks every flagged inventory cell and sells it by its flat index (column + row
-				// * 7, where 7 equals SlotsH). Flags are cleared after the first sale, so later
+				// * 7, where 7 equals SlotsH, plus the scroll offset). Flags are cleared after the first sale, so later
 				// cells in the same pass are not sold.
 				for (int x = 0; x < SlotsV; x ++)
 				{
@@ -417,7 +417,7 @@ public class GUIShop : MonoBehaviour {
 					{
 						if(InvenSelected[i, x] == 1)
 						{
-							InvenControl.SellItems(i + x * 7);
+							InvenControl.SellItems(i + x * 7 + InvenDisplayOffset);
 							InvenItemSelected = -1;
 							UnselectItems(false, false);
 						}
@@ -557,7 +557,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 1);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 1);
 					}
 					else
 					{
@@ -572,7 +572,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 2);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 2);
 					}
 					else
 					{
@@ -587,7 +587,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 3);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 3);
 					}
 					else
 					{
@@ -602,7 +602,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 4);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 4);
 					}
 					else
 					{
@@ -617,7 +617,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 5);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 5);
 					}
 					else
 					{
@@ -632,7 +632,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 6);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 6);
 					}
 					else
 					{
@@ -648,7 +648,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 7);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 7);
 					}
 					else
 					{
@@ -663,7 +663,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 8);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 8);
 					}
 					else
 					{
@@ -678,7 +678,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					if (InvenItemSelected != -1)
 					{
-						InvenControl.EquipItem(InvenItemSelected, 9);
+						InvenControl.EquipItem(InvenItemSelected + InvenDisplayOffset, 9);
 					}
 					else
 					{

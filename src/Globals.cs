@@ -643,14 +643,11 @@ public class Globals : MonoBehaviour
 		
 		for (int iLoop1=0; iLoop1 < InvenControl.MaxInvenSize -1; iLoop1 ++)
 		{
-			// Only entries with column 5 above 1 are written. Skipped entries keep whatever was
-			// saved under their key before, and LoadData reads that back.
-			if (InvenControl.Inventory[iLoop1,5] > 1)
+			// Every entry is written, empty ones as zeros, so one sold since the last save does
+			// not come back when LoadData reads its key.
+			for (int iLoop2=0; iLoop2 < 8; iLoop2 ++)
 			{
-				for (int iLoop2=0; iLoop2 < 8; iLoop2 ++)
-				{
-					PlayerPrefs.SetFloat("Inven" + iLoop1 + "/" + iLoop2, InvenControl.Inventory[iLoop1, iLoop2]);
-				}
+				PlayerPrefs.SetFloat("Inven" + iLoop1 + "/" + iLoop2, InvenControl.Inventory[iLoop1, iLoop2]);
 			}
 		}
 	}

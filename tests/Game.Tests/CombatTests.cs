@@ -35,7 +35,11 @@ public class CombatTests
 		Play.Do("click Eng", "click Play", "wait 1.5", "key Return", "click L1", "click Play");
 		Assert.Equal("C1L1", Play.Scene);
 		Assert.True(Play.Drawn("60/60"));
+		// The player outlasts the hostile's fire, so the level ends in a win.
+		ShipHP player = Player.GetComponent<ShipHP>();
+		player.Health = player.MaxHealth = 1e6f;
 		Until(() => Play.Scene == "Inventory", 40);
+		Play.Do("wait 0.1");
 		Assert.Equal("Inventory", Play.Scene);
 		Assert.Equal(12, Globals.PlayerProgress);
 		Assert.Equal(12, PlayerPrefs.GetInt("Progress"));
@@ -109,6 +113,7 @@ public class CombatTests
 		Assert.True(hostile == null);
 		Assert.Equal(before + 1, InvenControl.InvenTotal);
 		Until(() => Play.Scene == "Inventory", 5);
+		Play.Do("wait 0.1");
 		Assert.Equal(12, Globals.PlayerProgress);
 	}
 

@@ -24,6 +24,15 @@ public static class Play
 
 	public static string Prefs;
 
+	// A first start on a prefs file that holds the given lines ("i Credits 500", as PlayerPrefs
+	// keeps them).
+	public static void Saved(params string[] prefs)
+	{
+		Start();
+		File.WriteAllLines(Prefs, prefs);
+		Start(restart: true);
+	}
+
 	// A first start with no saved data, or a restart on the prefs file of the last one.
 	public static void Start(bool restart = false, RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
 	{
