@@ -60,6 +60,15 @@ public static class Program
 	// origin at the bottom left.
 	static void MoveMouse(float x, float y) { Input.mousePosition = new Vector3(x, Screen.height - y, 0); }
 
+	// Holds the left button down for the time, then lets it go.
+	static void Press(float seconds)
+	{
+		Input.SetMouseButton(0, true);
+		Frames(seconds);
+		Input.SetMouseButton(0, false);
+		Frames(Step);
+	}
+
 	public static void Command(string line)
 	{
 		string[] p = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -73,17 +82,11 @@ public static class Program
 					MoveMouse(d.Rect.center.x, d.Rect.center.y);
 				}
 				else MoveMouse(F(p[1]), F(p[2]));
-				Input.SetMouseButton(0, true);
-				Frames(Step);
-				Input.SetMouseButton(0, false);
-				Frames(Step);
+				Press(Step);
 				break;
 			case "mouse":
 				MoveMouse(F(p[1]), F(p[2]));
-				Input.SetMouseButton(0, true);
-				Frames(F(p[3]));
-				Input.SetMouseButton(0, false);
-				Frames(Step);
+				Press(F(p[3]));
 				break;
 			case "key":
 			case "hold":
@@ -100,10 +103,7 @@ public static class Program
 			case "touch":
 				Input.touches = new[] { new Touch { position = new Vector2(F(p[1]), Screen.height - F(p[2])) } };
 				MoveMouse(F(p[1]), F(p[2]));
-				Input.SetMouseButton(0, true);
-				Frames(Step);
-				Input.SetMouseButton(0, false);
-				Frames(Step);
+				Press(Step);
 				break;
 			case "wait":
 				Frames(F(p[1]));
