@@ -56,10 +56,62 @@ public static class Combat
 			spawners.SpawnerTop = p.Spawner(CombatSpawner.DirectionType.Top);
 			spawners.SpawnerBottom = p.Spawner(CombatSpawner.DirectionType.Bottom);
 		}
+		// The levels whose BattleMessage type the code names, and the chapter ends, whose large
+		// ship can EMP the player's guns.
+		BattleMessage.MessageType message;
+		bool end = over.ShowEpilogue || over.ShowPartTwo;
+		if (Enum.TryParse(name, out message) || end)
+		{
+			BattleMessage m = cam.AddComponent<BattleMessage>();
+			m.type = end ? BattleMessage.MessageType.C3L1 : message;
+			m.DelayTimer = end ? 0 : 1;
+		}
 		Scenes.Wire(cam);
 
 		// The level's first hostile, drifting in from the right.
-		Object.Instantiate(p.HumanAI, new Vector3(320, 0, 0), Quaternion.Euler(0, 90, 90));
+		Rigidbody first = Object.Instantiate(p.HumanAI, new Vector3(320, 0, 0), Quaternion.Euler(0, 90, 90));
+		if (cam.GetComponent<BattleMessage>() != null)
+			cam.GetComponent<BattleMessage>().Target = first;
+
+		// A chapter's end brings its large ship, shown as GUIGame's target.
+		if (end)
+		{
+			int id;
+			GUIGame gui = cam.GetComponent<GUIGame>();
+			gui.Target = Object.Instantiate(p.LargeShip(name, out id), new Vector3(360, 0, 0), Quaternion.Euler(0, 90, 90));
+			gui.TargetIDNum = id;
+			gui.DisplayTargetDetail = true;
+		}
+	}
+
+	// The showcase battle behind the main menu.
+	public static void Showcase()
+	{
+		Prefabs p = new Prefabs();
+		GameObject cam = new GameObject("Main Camera");
+		cam.tag = "MainCamera";
+		cam.transform.position = new Vector3(0, 0, -280);
+		cam.AddComponent<Camera>();
+		ArenaConstructor arena = cam.AddComponent<ArenaConstructor>();
+		arena.Type = ArenaConstructor.ArenaType.Show;
+		arena.MusicTrackNum = 0;
+		arena.WallT = p.Wall("WallT");
+		arena.WallB = p.Wall("WallB");
+		arena.WallL = p.Wall("WallL");
+		arena.WallR = p.Wall("WallR");
+		cam.AddComponent<Ambiance>();
+		GameObject spawner = Scenes.Prefab("Spawner", typeof(ShowSpawner));
+		ShowSpawner s = spawner.GetComponent<ShowSpawner>();
+		s.HumanAlly = p.Ally("HumanAlly", AgentStatSetUp.AgentBaseType.ShowHuman, ShipWeaponConfiguration.WeaponConfigType.AllyHuman, FirePointControl.FirePointConfig.G1);
+		s.AlienDroneAlly = p.Ally("AlienDroneAlly", AgentStatSetUp.AgentBaseType.ShowDrone1, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, FirePointControl.FirePointConfig.G1);
+		s.AllyAlien = p.Ally("AllyAlien", AgentStatSetUp.AgentBaseType.ShowAllyAlien, ShipWeaponConfiguration.WeaponConfigType.AllyAlienMerc, FirePointControl.FirePointConfig.G1);
+		s.HumanAI = p.Hostile("HumanAI", AgentStatSetUp.AgentBaseType.ShowHuman, ShipWeaponConfiguration.WeaponConfigType.AIHuman1, FirePointControl.FirePointConfig.G1);
+		s.AlienDroneAI = p.Hostile("AlienDroneAI", AgentStatSetUp.AgentBaseType.ShowDrone1, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
+		s.AlienDroneAI2 = p.Hostile("AlienDroneAI2", AgentStatSetUp.AgentBaseType.ShowDrone2, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
+		s.AlienCresentAI1 = p.Hostile("AlienCresentAI1", AgentStatSetUp.AgentBaseType.ShowCresent, ShipWeaponConfiguration.WeaponConfigType.AIAlienCrecent, FirePointControl.FirePointConfig.G2Cresent);
+		s.AlienDroneMasterAI = p.Hostile("AlienDroneMasterAI", AgentStatSetUp.AgentBaseType.ShowAIDroneMaster, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
+		cam.AddComponent<ShowCaseConstructor>().Spawner = spawner;
+		Scenes.Wire(cam);
 	}
 
 	public class Prefabs
@@ -82,8 +134,89 @@ public static class Combat
 			fire.IsTurret = turret;
 			foreach (FieldInfo f in typeof(Fire).GetFields())
 				if (f.FieldType == typeof(Rigidbody))
-					f.SetValue(fire, Shot(f.Name));
+					f.SetValue(fire, turret ? f.GetValue(FirePoint.GetComponent<Fire>()) : Shot(f.Name));
 			return go;
+		}
+
+		// The large ship of a chapter's end: an overseer (C1L8), a drone carrier (C2L8, C4L8), a
+		// capital ship (C3L8, C5L8) or the mothership (C5L9); id is its name in
+		// Strings.GetDisplayedNPCName.
+		public Rigidbody LargeShip(string level, out int id)
+		{
+			GameObject go;
+			switch (level)
+			{
+				case "C1L8":
+					id = 1;
+					go = AI("Overseer", "HostileAgent", AgentStatSetUp.AgentBaseType.BossOverseer, ShipWeaponConfiguration.WeaponConfigType.Boss1, FirePointControl.FirePointConfig.T5Overseer);
+					ConstantMovement move = go.GetComponent<ConstantMovement>();
+					move.MovementType = ConstantMovement.SpeedType.BossOverseer;
+					move.EMPActivationDelay = 2;
+					AIEMP emp = go.AddComponent<AIEMP>();
+					emp.EMP = Field("AIEMP", typeof(EMPEffector), 1200);
+					OverSeerSpawnControler waves = go.AddComponent<OverSeerSpawnControler>();
+					waves.Ship1 = HumanAI;
+					waves.Ship2 = Hostile("Ship2", AgentStatSetUp.AgentBaseType.AlienDrone1, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
+					waves.Ship3 = Hostile("Ship3", AgentStatSetUp.AgentBaseType.AlienMedium, ShipWeaponConfiguration.WeaponConfigType.AIAlienMedium, FirePointControl.FirePointConfig.AlienMedium);
+					go.AddComponent<GuaranteedDrop>().Type = GuaranteedDrop.DropType.Overseer;
+					break;
+				case "C2L8":
+				case "C4L8":
+					id = 2;
+					go = AI("DroneCarrier", "HostileAgent", AgentStatSetUp.AgentBaseType.DroneCarrier, ShipWeaponConfiguration.WeaponConfigType.AIAlienCarrier1, FirePointControl.FirePointConfig.T1DroneCarrier);
+					DroneSpawner drones = go.AddComponent<DroneSpawner>();
+					drones.OrbiterGO = Scenes.Prefab("Orbiter", typeof(OrbiterControl));
+					drones.AttackTargetingDrone = Drone("AttackTargetingDrone", "HostileAgent", AgentStatSetUp.AgentBaseType.AttackDroneWeak, ShipWeaponConfiguration.WeaponConfigType.AttackDrone, FirePointControl.FirePointConfig.AttackDrones);
+					drones.AttackSwarmDrone = drones.AttackTargetingDrone;
+					go.AddComponent<GuaranteedDrop>().Type = GuaranteedDrop.DropType.LargeShip;
+					break;
+				case "C3L8":
+				case "C5L8":
+					id = 3;
+					go = AI("Capital", "HostileAgent", AgentStatSetUp.AgentBaseType.LargeCommandShip, ShipWeaponConfiguration.WeaponConfigType.None, FirePointControl.FirePointConfig.G1);
+					go.GetComponent<ConstantMovement>().MovementType = ConstantMovement.SpeedType.CapitalArriveOnly;
+					go.GetComponent<ConstantMovement>().Undock = true;
+					go.AddComponent<Spin>().Type = Spin.RotationType.CapitalShip;
+					Rigidbody[] turrets = new Rigidbody[2];
+					for (int i = 0; i < turrets.Length; i++)
+					{
+						GameObject t = Ship("CapitalTurret", "HostileAgent", AgentStatSetUp.AgentBaseType.TurretTriple, ShipWeaponConfiguration.WeaponConfigType.None, FirePointControl.FirePointConfig.CapitalTurretTriple);
+						t.layer = 9;
+						t.AddComponent<FirePoint>().SpecialGun = true;
+						t.AddComponent<Fire>();
+						CopyShots(FirePoint.GetComponent<Fire>(), t.GetComponent<Fire>());
+						t.GetComponent<Fire>().IsTurret = true;
+						t.transform.parent = go.transform;
+						t.transform.localPosition = new Vector3(0, i == 0 ? 20 : -20, 0);
+						turrets[i] = t.GetComponent<Rigidbody>();
+					}
+					go.AddComponent<CapitalshipDeathScript>().Turrets = turrets;
+					go.AddComponent<ConstantExplosions>().Target = turrets[0].gameObject;
+					Undock dock = go.AddComponent<Undock>();
+					dock.DS1 = Hostile("DockedShip", AgentStatSetUp.AgentBaseType.HumanWeak, ShipWeaponConfiguration.WeaponConfigType.AIHuman1, FirePointControl.FirePointConfig.G1);
+					dock.DS1.transform.parent = go.transform;
+					go.AddComponent<GuaranteedDrop>().Type = GuaranteedDrop.DropType.Capital;
+					break;
+				default:
+					id = 4;
+					go = AI("Mothership", "HostileAgent", AgentStatSetUp.AgentBaseType.WeakCommandShip, ShipWeaponConfiguration.WeaponConfigType.None, FirePointControl.FirePointConfig.G1);
+					go.GetComponent<ConstantMovement>().MovementType = ConstantMovement.SpeedType.ArriveOnly;
+					go.AddComponent<MotherShipArmController>().ArmPrefab = Hostile("MothershipArm", AgentStatSetUp.AgentBaseType.MothershipArm, ShipWeaponConfiguration.WeaponConfigType.AIAlienMedium, FirePointControl.FirePointConfig.AlienMedium);
+					go.AddComponent<GuaranteedDrop>().Type = GuaranteedDrop.DropType.LargeShip;
+					break;
+			}
+			go.layer = 9;
+			go.GetComponent<Collider>().size = new Vector3(60, 60, 60);
+			go.AddComponent<BossDeathPSHandling>();
+			Scenes.Wire(go);
+			return go.GetComponent<Rigidbody>();
+		}
+
+		static void CopyShots(Fire from, Fire to)
+		{
+			foreach (FieldInfo f in typeof(Fire).GetFields())
+				if (f.FieldType == typeof(Rigidbody))
+					f.SetValue(to, f.GetValue(from));
 		}
 
 		// Fire's fields name most shots by their ProjType; these four differ.
@@ -115,9 +248,9 @@ public static class Combat
 		}
 
 		// A ship's common parts; its stats come from ShipHP's Start.
-		GameObject Ship(string name, string tag, AgentStatSetUp.AgentBaseType type, ShipWeaponConfiguration.WeaponConfigType weapons, FirePointControl.FirePointConfig points)
+		public GameObject Ship(string name, string tag, AgentStatSetUp.AgentBaseType type, ShipWeaponConfiguration.WeaponConfigType weapons, FirePointControl.FirePointConfig points)
 		{
-			GameObject go = Scenes.Prefab(name, typeof(Rigidbody), typeof(Collider), typeof(ShipHP), typeof(ShipWeaponConfiguration), typeof(FirePointControl));
+			GameObject go = Scenes.Prefab(name, typeof(Rigidbody), typeof(Collider), typeof(ShipHP), typeof(ShipWeaponConfiguration), typeof(FirePointControl), typeof(ParticleControllerShip));
 			go.tag = tag;
 			go.GetComponent<Collider>().size = new Vector3(20, 20, 20);
 			go.GetComponent<ShipHP>().AgentBaseType = type;
@@ -139,9 +272,9 @@ public static class Combat
 			PlayerAbilityHandler ability = go.AddComponent<PlayerAbilityHandler>();
 			ability.EMP = Field("EMP", typeof(EMPEffector), 300);
 			ability.IncinerationField = Field("IncinerationField", typeof(IncinerationField), 30);
-			ability.DefenceDrone = Drone("DefenceDrone", AgentStatSetUp.AgentBaseType.AttackDroneWeak, FirePointControl.FirePointConfig.DefenceDrones);
-			ability.AssualtDrones = Drone("AssualtDrones", AgentStatSetUp.AgentBaseType.AttackDroneWeak, FirePointControl.FirePointConfig.AttackDrones);
-			ability.ShieldDrones = Drone("ShieldDrones", AgentStatSetUp.AgentBaseType.ShieldDrone, FirePointControl.FirePointConfig.DefenceDrones);
+			ability.DefenceDrone = Drone("DefenceDrone", "Ally", AgentStatSetUp.AgentBaseType.AttackDroneWeak, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, FirePointControl.FirePointConfig.DefenceDrones);
+			ability.AssualtDrones = Drone("AssualtDrones", "Ally", AgentStatSetUp.AgentBaseType.AttackDroneWeak, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, FirePointControl.FirePointConfig.AttackDrones);
+			ability.ShieldDrones = Drone("ShieldDrones", "Ally", AgentStatSetUp.AgentBaseType.ShieldDrone, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, FirePointControl.FirePointConfig.DefenceDrones);
 			ability.OrbiterGO = Scenes.Prefab("Orbiter", typeof(OrbiterControl));
 			GameObject shield = EngineLoop.Prefab(name + "Shield");
 			shield.tag = "Shield";
@@ -161,9 +294,9 @@ public static class Combat
 			return go.GetComponent<Rigidbody>();
 		}
 
-		Rigidbody Drone(string name, AgentStatSetUp.AgentBaseType type, FirePointControl.FirePointConfig points)
+		Rigidbody Drone(string name, string tag, AgentStatSetUp.AgentBaseType type, ShipWeaponConfiguration.WeaponConfigType weapons, FirePointControl.FirePointConfig points)
 		{
-			GameObject go = Ship(name, "Ally", type, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, points);
+			GameObject go = Ship(name, tag, type, weapons, points);
 			go.GetComponent<FirePointControl>().Fire = true;
 			go.AddComponent<OrbitController>();
 			Scenes.Wire(go);

@@ -39,7 +39,10 @@ public static class Scenes
 					typeof(CombatSounds), typeof(MusicHandler), typeof(GUIBanner));
 				break;
 			case "Language": Menu(typeof(GUILang)); break;
-			case "MM": Menu(typeof(GUIMM)); break;
+			case "MM":
+				Menu(typeof(GUIMM));
+				Combat.Showcase();
+				break;
 			case "Options": Menu(typeof(GUIOptions)); break;
 			case "Credits": Menu(typeof(GUICredits)); break;
 			case "LevelSelect": Menu(typeof(GUILevelSelect)); break;
@@ -99,7 +102,7 @@ public static class Scenes
 				else if (f.Name == "SoundObject")
 					f.SetValue(b, SoundObject(b is MusicHandler));
 				else
-					f.SetValue(b, Placeholder(f.FieldType, f.Name));
+					f.SetValue(b, Placeholder(f.FieldType, f.Name, b));
 			}
 		}
 	}
@@ -111,19 +114,40 @@ public static class Scenes
 	}
 
 	// Art: a blank texture, clip, font or material, or an empty prefab with the engine part the
-	// field names; one per field name and type.
-	static Object Placeholder(Type type, string name)
+	// field names; one per field name, type and owner. Effects carry the scripts that the
+	// particle option and their clean-up rest on; a pickup floats away.
+	static Object Placeholder(Type type, string name, MonoBehaviour owner)
 	{
-		string key = type.Name + "/" + name;
+		string key = type.Name + "/" + name + "/" + owner.GetType().Name;
 		Object art;
 		if (placeholders.TryGetValue(key, out art))
 			return art;
+		// The scenery and a ship's engines and smoke stay; other effects are short-lived.
+		bool lasting = owner is Ambiance || name.StartsWith("Engine") || name.StartsWith("PS");
 		if (type == typeof(Texture) || type == typeof(Texture2D) || type == typeof(AudioClip) || type == typeof(Font) || type == typeof(Material))
 			art = (Object)Activator.CreateInstance(type);
 		else if (type == typeof(GameObject))
-			art = EngineLoop.Prefab(name);
-		else if (type == typeof(ParticleSystem) || type == typeof(Light))
-			art = EngineLoop.Prefab(name).AddComponent(type);
+			art = owner is PickUp ? Prefab(name, typeof(PickUpFloat)) : EngineLoop.Prefab(name);
+		else if (type == typeof(ParticleSystem))
+		{
+			ParticleSystem ps = Prefab(name, typeof(ParticleSystem), typeof(ParticleQuantityControl)).GetComponent<ParticleSystem>();
+			ps.emissionRate = 10;
+			ps.enableEmission = true;
+			if (!lasting)
+				ps.gameObject.AddComponent<ParticleCleanUp>();
+			// A ship's smoke follows it without being its child.
+			if (name.StartsWith("PS"))
+				ps.gameObject.AddComponent<PseudoParent>().IsParticleSystem = true;
+			art = ps;
+		}
+		else if (type == typeof(Light))
+		{
+			Light light = Prefab(name, typeof(Light)).GetComponent<Light>();
+			light.intensity = 1;
+			if (!lasting)
+				light.gameObject.AddComponent<ParticleCleanUp>().IsLight = true;
+			art = light;
+		}
 		else
 			return null;
 		art.name = name;

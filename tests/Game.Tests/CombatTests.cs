@@ -68,8 +68,8 @@ public class CombatTests
 	public void AWonLevelGoesOnToItsNextScene(string level, string next)
 	{
 		Level(level);
-		Hostile.Health = 0;
-		Until(() => Play.Scene != level, 5);
+		// Every hostile is shot down, the chapter end's large ship and its escorts too.
+		Until(() => { foreach (ShipHP s in Find.All<ShipHP>().Where(s => s.tag == "HostileAgent")) s.Health = 0; return Play.Scene != level; }, 12);
 		Assert.Equal(next, Play.Scene);
 	}
 

@@ -1,0 +1,109 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The chapter ends' large ships, the battle messages, the effects and the main menu's showcase.
+public class SpecialTests
+{
+	static void Level(string name)
+	{
+		Play.Start();
+		Play.Do("click Eng");
+		Globals.Chapter = name[1] - '0';
+		Globals.Level = name[3] - '0';
+		Application.LoadLevel(name);
+		Play.Do("wait 0.1");
+		ShipHP player = Camera.main.GetComponent<PlayerShipConstructor>().Player.GetComponent<ShipHP>();
+		player.Health = player.MaxHealth = 1e6f;
+	}
+
+	static ShipHP[] Hostiles() { return Find.All<ShipHP>().Where(s => s.tag == "HostileAgent").ToArray(); }
+
+	[Fact]
+	public void TheOverseerIsTheTargetItsEmpStopsThePlayersGunsAndItsWavesCome()
+	{
+		Level("C1L8");
+		Assert.True(Play.Drawn("Overseer: "));
+		FirePointControl guns = Camera.main.GetComponent<PlayerShipConstructor>().Player.GetComponent<FirePointControl>();
+		bool stopped = false, warned = false;
+		ShipHP[] first = Hostiles();
+		int waves = 0;
+		for (int i = 0; i < 60; i++)
+		{
+			Play.Do("wait 0.1");
+			stopped |= !guns.Fire;
+			warned |= Play.Drawn(Strings.BMEMPActive());
+			waves = System.Math.Max(waves, Hostiles().Count(s => !first.Contains(s)));
+		}
+		Assert.True(stopped && warned);
+		Assert.True(guns.Fire);
+		Assert.True(waves > 0);
+	}
+
+	[Fact]
+	public void TheDroneCarriersDronesOrbitIt()
+	{
+		Level("C2L8");
+		Play.Do("wait 0.5");
+		OrbitController[] drones = Find.All<OrbitController>();
+		Assert.Equal(3, drones.Length);
+		Assert.All(drones, d => Assert.NotNull(d.transform.parent.parent.GetComponent<DroneSpawner>()));
+		ShipHP carrier = Find.One<DroneSpawner>().GetComponent<ShipHP>();
+		carrier.Health = 0;
+		Play.Do("wait 0.2");
+		Assert.All(drones, d => Assert.True(d == null || d.GetComponent<ShipHP>().Health <= 0));
+	}
+
+	[Fact]
+	public void TheCapitalShipDiesWithItsTurretsAndDropsItsItems()
+	{
+		Level("C3L8");
+		int items = InvenControl.InvenTotal;
+		CapitalshipDeathScript capital = Find.One<CapitalshipDeathScript>();
+		foreach (Rigidbody turret in capital.Turrets)
+			turret.GetComponent<ShipHP>().Health = 0;
+		Play.Do("wait 0.2");
+		Assert.True(capital.GetComponent<ShipHP>().Dying);
+		// Five rolls; a roll of the eighth kind makes no item.
+		Assert.InRange(InvenControl.InvenTotal - items, 1, 5);
+		for (int i = 0; i < 100 && Play.Scene == "C3L8"; i++)
+		{
+			foreach (ShipHP s in Hostiles()) s.Health = 0;
+			Play.Do("wait 0.1");
+		}
+		Assert.Equal("Epilogue", Play.Scene);
+	}
+
+	[Fact]
+	public void TheFirstLevelShowsItsTutorialMessage()
+	{
+		Level("C1L1");
+		Play.Do("wait 1.5");
+		Assert.True(Play.Drawn(Strings.C1L1BM()));
+	}
+
+	[Fact]
+	public void TheParticleOptionScalesTheEmissionOfLiveEffects()
+	{
+		Play.Start();
+		Play.Do("click Eng", "click Opt");
+		GUIDraw particles = Find.Draws("BarBG").OrderBy(b => b.Rect.y).Last();
+		Play.Do("click " + (particles.Rect.x + 2) + " " + particles.Rect.center.y);
+		Assert.Equal(0f, Globals.EmissionMod);
+		Play.Do("click Back", "wait 0.1");
+		Application.LoadLevel("C1L1");
+		Play.Do("wait 0.2");
+		ParticleSystem[] live = Find.All<ParticleSystem>().Where(p => p.GetComponent<ParticleQuantityControl>() != null).ToArray();
+		Assert.NotEmpty(live);
+		Assert.All(live, p => Assert.Equal(0f, p.emissionRate));
+	}
+
+	[Fact]
+	public void TheMainMenusShowcaseSpawnsShipsOnBothSides()
+	{
+		Play.Start();
+		Play.Do("click Eng", "wait 3");
+		Assert.Contains(Find.All<ShipHP>(), s => s.tag == "Ally");
+		Assert.Contains(Find.All<ShipHP>(), s => s.tag == "HostileAgent");
+	}
+}
