@@ -236,6 +236,11 @@ public static class Combat
 			GameObject go = Scenes.Prefab(field, typeof(Rigidbody), typeof(Collider), typeof(Projectile));
 			go.GetComponent<Collider>().size = new Vector3(2, 2, 2);
 			go.GetComponent<Projectile>().Type = type;
+			// Rockets speed up; the player's fast shots are gone past the right wall.
+			if (field.EndsWith("Rocket") || field == "Missle")
+				go.AddComponent<Accelerate>();
+			if (!go.GetComponent<Projectile>().Hostile())
+				go.AddComponent<FastMovingProj>();
 			return go.GetComponent<Rigidbody>();
 		}
 
@@ -269,6 +274,10 @@ public static class Combat
 			guns.AI = false;
 			guns.Fire = true;
 			go.AddComponent<PlayerControl>();
+			// The engine glow and its light, which the particle option scales or leaves out.
+			go.AddComponent<ParticleSystemAdd>().UseCustomScale = true;
+			go.AddComponent<ParticleSystemScaleController>().NewScale = 0.5f;
+			go.AddComponent<LightAdd>();
 			PlayerAbilityHandler ability = go.AddComponent<PlayerAbilityHandler>();
 			ability.EMP = Field("EMP", typeof(EMPEffector), 300);
 			ability.IncinerationField = Field("IncinerationField", typeof(IncinerationField), 30);
@@ -347,6 +356,10 @@ public static class Combat
 			s.AlienDroneAI2 = Hostile("AlienDroneAI2", AgentStatSetUp.AgentBaseType.AlienDrone2, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
 			s.AlienCresentAI1 = Hostile("AlienCresentAI1", AgentStatSetUp.AgentBaseType.AlienCresentFighter, ShipWeaponConfiguration.WeaponConfigType.AIAlienCrecent, FirePointControl.FirePointConfig.G2Cresent);
 			s.AIDroneVertical = Hostile("AIDroneVertical", AgentStatSetUp.AgentBaseType.AlienDrone1, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1, true);
+			// A ship crossing the arena vertically fires only between the side walls and is gone
+			// once far off the top or bottom.
+			s.AIDroneVertical.gameObject.AddComponent<SpecialGunControl>();
+			s.AIDroneVertical.gameObject.AddComponent<OutOfBoundsRemoval>();
 			return go;
 		}
 	}

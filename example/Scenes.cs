@@ -135,6 +135,9 @@ public static class Scenes
 			ps.enableEmission = true;
 			if (!lasting)
 				ps.gameObject.AddComponent<ParticleCleanUp>();
+			// The scenery's generators sit upstream of the drift.
+			if (owner is Ambiance)
+				ps.gameObject.AddComponent<GeneratorDirectionControl>();
 			// A ship's smoke follows it without being its child.
 			if (name.StartsWith("PS"))
 				ps.gameObject.AddComponent<PseudoParent>().IsParticleSystem = true;
