@@ -126,8 +126,20 @@ public static class Scenes
 		bool lasting = owner is Ambiance || name.StartsWith("Engine") || name.StartsWith("PS");
 		if (type == typeof(Texture) || type == typeof(Texture2D) || type == typeof(AudioClip) || type == typeof(Font) || type == typeof(Material))
 			art = (Object)Activator.CreateInstance(type);
+		else if (type == typeof(GameObject) && owner is PickUp)
+			art = Prefab(name, typeof(PickUpFloat));
+		else if (type == typeof(GameObject) && owner is Ambiance)
+		{
+			// The backdrops turn; the outpost drifts past.
+			GameObject scenery = Prefab(name);
+			if (name == "OutpostFrame")
+				scenery.AddComponent<MovementEffect>().bg = true;
+			else
+				scenery.AddComponent<Spin>().Type = name.Contains("SkyTorus") ? Spin.RotationType.SkyTorus : name == "MothershipST" ? Spin.RotationType.MothershipBG : Spin.RotationType.SpaceTorus;
+			art = scenery;
+		}
 		else if (type == typeof(GameObject))
-			art = owner is PickUp ? Prefab(name, typeof(PickUpFloat)) : EngineLoop.Prefab(name);
+			art = EngineLoop.Prefab(name);
 		else if (type == typeof(ParticleSystem))
 		{
 			ParticleSystem ps = Prefab(name, typeof(ParticleSystem), typeof(ParticleQuantityControl)).GetComponent<ParticleSystem>();
