@@ -19,10 +19,7 @@ public static class Combat
 	public static void Build(string name)
 	{
 		Prefabs p = new Prefabs();
-		GameObject cam = new GameObject("Main Camera");
-		cam.tag = "MainCamera";
-		cam.transform.position = new Vector3(0, 0, -280);
-		cam.AddComponent<Camera>();
+		GameObject cam = Arena(p, ArenaConstructor.ArenaType.Standard);
 		cam.AddComponent<GameOver>();
 		PlayerShipConstructor ships = cam.AddComponent<PlayerShipConstructor>();
 		ships.HumanShip = p.Player("HumanShip", FirePointControl.FirePointConfig.G3Human);
@@ -30,12 +27,6 @@ public static class Combat
 		ships.AdvHumanLight = p.Player("AdvHumanLight", FirePointControl.FirePointConfig.G4HumanAdvLight);
 		ships.Merc = p.Player("Merc", FirePointControl.FirePointConfig.G3Human);
 		ships.AllyAlien = p.Player("AllyAlien", FirePointControl.FirePointConfig.G4HumanAdvLight);
-		ArenaConstructor arena = cam.AddComponent<ArenaConstructor>();
-		arena.Type = ArenaConstructor.ArenaType.Standard;
-		arena.WallT = p.Wall("WallT");
-		arena.WallB = p.Wall("WallB");
-		arena.WallL = p.Wall("WallL");
-		arena.WallR = p.Wall("WallR");
 		cam.AddComponent<AudioSource>();
 		cam.AddComponent<MenuClick>();
 		cam.AddComponent<GUIGame>();
@@ -84,21 +75,29 @@ public static class Combat
 		}
 	}
 
-	// The showcase battle behind the main menu.
-	public static void Showcase()
+	// The main camera, looking at the arena that its ArenaConstructor walls in.
+	static GameObject Arena(Prefabs p, ArenaConstructor.ArenaType type)
 	{
-		Prefabs p = new Prefabs();
 		GameObject cam = new GameObject("Main Camera");
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 0, -280);
 		cam.AddComponent<Camera>();
 		ArenaConstructor arena = cam.AddComponent<ArenaConstructor>();
-		arena.Type = ArenaConstructor.ArenaType.Show;
-		arena.MusicTrackNum = 0;
+		arena.Type = type;
 		arena.WallT = p.Wall("WallT");
 		arena.WallB = p.Wall("WallB");
 		arena.WallL = p.Wall("WallL");
 		arena.WallR = p.Wall("WallR");
+		return cam;
+	}
+
+	// The showcase battle behind the main menu.
+	public static void Showcase()
+	{
+		Prefabs p = new Prefabs();
+		GameObject cam = Arena(p, ArenaConstructor.ArenaType.Show);
+		// The menu's own track plays behind it.
+		cam.GetComponent<ArenaConstructor>().MusicTrackNum = 0;
 		cam.AddComponent<Ambiance>();
 		GameObject spawner = Scenes.Prefab("Spawner", typeof(ShowSpawner));
 		ShowSpawner s = spawner.GetComponent<ShowSpawner>();
