@@ -336,7 +336,5 @@ namespace UnityEngine
 		public void Translate(Vector3 v) { position = position + rotation * v; }
 
 		public void LookAt(Vector3 target) { rotation = Quaternion.LookRotation(target - position); }
-
-		internal override Component CloneComponent() { throw new InvalidOperationException(); }
 	}
 }
