@@ -264,7 +264,7 @@ public class GUIPrologue : MonoBehaviour {
         return 0;
     }
 
-    // Splits the first 20 characters of the brief off into BriefNum
+    // Splits the brief's heading off into BriefNum
     void SplitBriefNum() {
         // The heading's length in each language is where the subtitle ends and the text begins.
         // Languages not listed keep 20.

@@ -57,9 +57,7 @@ namespace UnityEngine
 		public AudioClip clip { get; set; }
 		public float volume { get; set; }
 		public bool loop { get; set; }
-		public bool isPlaying { get; private set; }
-		public int PlayCount { get; private set; }
-		public void Play() { isPlaying = true; PlayCount++; }
+		public void Play() { }
 	}
 
 	public class Light : Component

@@ -25,8 +25,6 @@ namespace UnityEngine
 		public string Texture;
 		public string Text;
 		public Rect Rect;
-		public Color Color;
-		public int Depth;
 		public override string ToString()
 		{
 			string where = " " + Rect.x.ToString("0") + "," + Rect.y.ToString("0") + " " + Rect.width.ToString("0") + "x" + Rect.height.ToString("0");
@@ -51,12 +49,12 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture image)
 		{
 			if (image == null) return;
-			Draws.Add(new GUIDraw { Texture = image.name, Rect = position, Color = color, Depth = depth });
+			Draws.Add(new GUIDraw { Texture = image.name, Rect = position });
 		}
 
 		public static void Label(Rect position, string text, GUIStyle style)
 		{
-			Draws.Add(new GUIDraw { Text = text, Rect = position, Color = color, Depth = depth });
+			Draws.Add(new GUIDraw { Text = text, Rect = position });
 		}
 	}
 }

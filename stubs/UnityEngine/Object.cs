@@ -53,8 +53,6 @@ namespace UnityEngine
 			return (T)map[original];
 		}
 
-		public static Object Instantiate(Object original) { return Instantiate(original, Vector3.zero, Quaternion.identity); }
-
 		static GameObject Clone(GameObject source, Dictionary<Object, Object> map)
 		{
 			GameObject copy = new GameObject(source.name + "(Clone)", false);
@@ -202,7 +200,7 @@ namespace UnityEngine
 		}
 
 		// A copy for Instantiate: a script is made anew (its field initializers run) and given the
-		// original's public and serialized fields, as Unity copies only those; engine parts copy
+		// original's public fields, as Unity copies only its serialized ones; engine parts copy
 		// whole.
 		internal virtual Component CloneComponent()
 		{
@@ -210,7 +208,7 @@ namespace UnityEngine
 			Component n = (Component)Activator.CreateInstance(GetType(), true);
 			for (Type type = GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
 				foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (f.IsPublic || f.IsDefined(typeof(SerializeField), false))
+					if (f.IsPublic)
 						f.SetValue(n, CopyValue(f.GetValue(this)));
 			return n;
 		}
@@ -221,9 +219,6 @@ namespace UnityEngine
 			return a != null ? a.Clone() : v;
 		}
 	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class SerializeField : Attribute { }
 
 	public class Behaviour : Component
 	{

@@ -19,7 +19,7 @@ namespace UnityEngine
 		internal static void Reset() { time = 0; deltaTime = 0; timeScale = 1; }
 	}
 
-	public enum KeyCode { None, Backspace, Return, Escape, Space, A, D, E, Q, S, W, UpArrow, DownArrow, LeftArrow, RightArrow }
+	public enum KeyCode { None, Backspace, Return, Escape, Space, A, D, E, Q, S, W, UpArrow, DownArrow }
 
 	public struct Touch
 	{
@@ -75,7 +75,6 @@ namespace UnityEngine
 			{
 				case "Mouse ScrollWheel": return ScrollWheel;
 				case "Vertical": return (held.Contains(KeyCode.W) || held.Contains(KeyCode.UpArrow) ? 1 : 0) - (held.Contains(KeyCode.S) || held.Contains(KeyCode.DownArrow) ? 1 : 0);
-				case "Horizontal": return (held.Contains(KeyCode.D) || held.Contains(KeyCode.RightArrow) ? 1 : 0) - (held.Contains(KeyCode.A) || held.Contains(KeyCode.LeftArrow) ? 1 : 0);
 			}
 			return 0;
 		}
