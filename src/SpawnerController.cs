@@ -87,8 +87,8 @@ public class SpawnerController : MonoBehaviour
 			// open at once.
 			TopDelay = Time.time + 30;
 			BottomDelay = Time.time + 30;
-			// An absolute time, so the right spawner closes thirty seconds into the scene.
-			RightExpiry = 30;
+			// The right spawner closes thirty seconds after this level starts.
+			RightExpiry = Time.time + 30;
 			SpawnLimit = 5;
 			break;
 			
@@ -262,9 +262,8 @@ public class SpawnerController : MonoBehaviour
 				cs.Type = CombatSpawner.SpawnType.Alien;
 				cs.MinSpawnTimer = 8;
 				cs.MaxSpawnTimer = 10;
-				// Expiry 30 is absolute, so once more than thirty seconds have passed the spawner
-				// closes on the very next frame.
-				TopExpiry = 30;
+				// The top wave lasts thirty seconds.
+				TopExpiry = Time.time + 30;
 			break;
 		}
 	}
@@ -278,14 +277,14 @@ public class SpawnerController : MonoBehaviour
 				cs.Type = CombatSpawner.SpawnType.Alien;
 				cs.MinSpawnTimer = 8;
 				cs.MaxSpawnTimer = 10;
-				BottomExpiry = 30;
+				BottomExpiry = Time.time + 30;
 			break;
 		}
 	}
 
 	/// <summary>
-	/// Closes all four sides, but for C3L8 the destroy methods reset the delays to 30, which
-	/// Time.time has usually passed, so sides can reopen the next frame.
+	/// Closes all four sides; for C3L8 the destroy methods set each side to reopen thirty seconds
+	/// later.
 	/// </summary>
 	public void CleanUp()
 	{
@@ -302,9 +301,8 @@ public class SpawnerController : MonoBehaviour
 		switch(Level)
 		{
 			case LevelType.C3L8:
-				// For C3L8 the delay is set to an absolute 30 rather than now plus 30, so the side
-				// reopens as soon as Time.time is past 30.
-				LeftDelay = 30;
+				// For C3L8 the side reopens thirty seconds after it closes.
+				LeftDelay = Time.time + 30;
 			break;
 		}
 	}
@@ -317,7 +315,7 @@ public class SpawnerController : MonoBehaviour
 		switch(Level)
 		{
 			case LevelType.C3L8:
-				RightDelay = 30;
+				RightDelay = Time.time + 30;
 			break;
 		}
 	}
@@ -330,7 +328,7 @@ public class SpawnerController : MonoBehaviour
 		switch(Level)
 		{
 			case LevelType.C3L8:
-				TopDelay = 30;
+				TopDelay = Time.time + 30;
 			break;
 		}
 	}
@@ -343,7 +341,7 @@ public class SpawnerController : MonoBehaviour
 		switch(Level)
 		{
 			case LevelType.C3L8:
-				BottomDelay = 30;
+				BottomDelay = Time.time + 30;
 			break;
 		}
 	}

@@ -201,6 +201,21 @@ public class CombatTests
 	}
 
 	[Fact]
+	public void C3L8sSpawnerTimersCountFromTheLevelsStart()
+	{
+		// Forty seconds in the menus first: the level's thirty-second timers are not yet up.
+		Play.Start();
+		Play.Do("click Eng", "wait 40");
+		Globals.Chapter = 3;
+		Globals.Level = 8;
+		Application.LoadLevel("C3L8");
+		Play.Do("wait 10");
+		Assert.Equal("C3L8", Play.Scene);
+		Assert.InRange(Find.All<ShipHP>().Length, 5, 12);
+		Assert.Null(Find.All<ConstantMovementVertical>().FirstOrDefault());
+	}
+
+	[Fact]
 	public void TheAllyAlienShipGetsItsOwnStats()
 	{
 		Play.Start();
