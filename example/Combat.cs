@@ -104,11 +104,13 @@ public static class Combat
 		s.HumanAlly = p.Ally("HumanAlly", AgentStatSetUp.AgentBaseType.ShowHuman, ShipWeaponConfiguration.WeaponConfigType.AllyHuman, FirePointControl.FirePointConfig.G1);
 		s.AlienDroneAlly = p.Ally("AlienDroneAlly", AgentStatSetUp.AgentBaseType.ShowDrone1, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, FirePointControl.FirePointConfig.G1);
 		s.AllyAlien = p.Ally("AllyAlien", AgentStatSetUp.AgentBaseType.ShowAllyAlien, ShipWeaponConfiguration.WeaponConfigType.AllyAlienMerc, FirePointControl.FirePointConfig.G1);
-		s.HumanAI = p.Hostile("HumanAI", AgentStatSetUp.AgentBaseType.ShowHuman, ShipWeaponConfiguration.WeaponConfigType.AIHuman1, FirePointControl.FirePointConfig.G1);
-		s.AlienDroneAI = p.Hostile("AlienDroneAI", AgentStatSetUp.AgentBaseType.ShowDrone1, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
-		s.AlienDroneAI2 = p.Hostile("AlienDroneAI2", AgentStatSetUp.AgentBaseType.ShowDrone2, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
-		s.AlienCresentAI1 = p.Hostile("AlienCresentAI1", AgentStatSetUp.AgentBaseType.ShowCresent, ShipWeaponConfiguration.WeaponConfigType.AIAlienCrecent, FirePointControl.FirePointConfig.G2Cresent);
-		s.AlienDroneMasterAI = p.Hostile("AlienDroneMasterAI", AgentStatSetUp.AgentBaseType.ShowAIDroneMaster, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
+		// The showcase's spawners stand inside its walls, so its hostiles start switched on too;
+		// behind the menu they drop nothing.
+		s.HumanAI = Prefabs.On(p.Hostile("HumanAI", AgentStatSetUp.AgentBaseType.ShowHuman, ShipWeaponConfiguration.WeaponConfigType.AIHuman1, FirePointControl.FirePointConfig.G1, drops: false));
+		s.AlienDroneAI = Prefabs.On(p.Hostile("AlienDroneAI", AgentStatSetUp.AgentBaseType.ShowDrone1, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1, drops: false));
+		s.AlienDroneAI2 = Prefabs.On(p.Hostile("AlienDroneAI2", AgentStatSetUp.AgentBaseType.ShowDrone2, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1, drops: false));
+		s.AlienCresentAI1 = Prefabs.On(p.Hostile("AlienCresentAI1", AgentStatSetUp.AgentBaseType.ShowCresent, ShipWeaponConfiguration.WeaponConfigType.AIAlienCrecent, FirePointControl.FirePointConfig.G2Cresent, drops: false));
+		s.AlienDroneMasterAI = Prefabs.On(p.Hostile("AlienDroneMasterAI", AgentStatSetUp.AgentBaseType.ShowAIDroneMaster, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1, drops: false));
 		cam.AddComponent<ShowCaseConstructor>().Spawner = spawner;
 		Scenes.Wire(cam);
 	}
@@ -322,21 +324,34 @@ public static class Combat
 			return go;
 		}
 
-		public Rigidbody Hostile(string name, AgentStatSetUp.AgentBaseType type, ShipWeaponConfiguration.WeaponConfigType weapons, FirePointControl.FirePointConfig points, bool vertical = false)
+		public Rigidbody Hostile(string name, AgentStatSetUp.AgentBaseType type, ShipWeaponConfiguration.WeaponConfigType weapons, FirePointControl.FirePointConfig points, bool vertical = false, bool drops = true)
 		{
 			GameObject go = AI(name, "HostileAgent", type, weapons, points, vertical);
 			go.layer = 9;
-			go.AddComponent<ItemGenerator>();
+			if (drops)
+				go.AddComponent<ItemGenerator>();
 			Scenes.Wire(go);
 			return go.GetComponent<Rigidbody>();
 		}
 
+		// Allies come in from the left, where no wall switches them on, facing right.
 		public Rigidbody Ally(string name, AgentStatSetUp.AgentBaseType type, ShipWeaponConfiguration.WeaponConfigType weapons, FirePointControl.FirePointConfig points)
 		{
 			GameObject go = AI(name, "Ally", type, weapons, points);
 			go.GetComponent<FirePointControl>().FacingLeft = false;
+			go.GetComponent<ConstantMovement>().Left = false;
 			Scenes.Wire(go);
-			return go.GetComponent<Rigidbody>();
+			return On(go.GetComponent<Rigidbody>());
+		}
+
+		// A ship that starts switched on, as the right wall would leave it: its AIControl moves
+		// it and its guns fire.
+		public static Rigidbody On(Rigidbody ship)
+		{
+			ship.GetComponent<ConstantMovement>().Active = true;
+			ship.GetComponent<AIControl>().Active = true;
+			ship.GetComponent<FirePointControl>().Fire = true;
+			return ship;
 		}
 
 		// A spawner for SpawnerController, with a ship for each of CombatSpawner's fields.

@@ -26,6 +26,7 @@ public class ShipHP : MonoBehaviour {
 	float EMPEndsAt;
 	float DeadAt;
 	bool Counted;
+	static float CountingAt = -1;
 
 	void Start ()
 	{
@@ -55,6 +56,14 @@ public class ShipHP : MonoBehaviour {
 
 	void Update ()
 	{
+		// The first ship to update in a frame starts the hostile count afresh, so it holds the
+		// hostiles alive also where no GameOver zeroes it.
+		if (CountingAt != Time.time)
+		{
+			CountingAt = Time.time;
+			Globals.ActiveHostileAgents = 0;
+		}
+
 		if (Dead)
 			return;
 

@@ -195,9 +195,14 @@ public class CombatTests
 	public void SpawnerLevelsSendAlliesAndEnemies()
 	{
 		Level("C1L5");
-		Play.Do("wait 6");
-		Assert.Contains(Find.All<ShipHP>(), s => s.tag == "Ally" && s.GetComponent<PlayerControl>() == null);
+		// The player's guns are off, so the shots at the hostiles are the allies'.
+		Player.GetComponent<FirePointControl>().Fire = false;
+		Play.Do("wait 13");
+		ShipHP[] allies = Find.All<ShipHP>().Where(s => s.tag == "Ally" && s.GetComponent<PlayerControl>() == null).ToArray();
+		Assert.NotEmpty(allies);
 		Assert.True(Globals.ActiveAllyAgents > 0);
+		Assert.All(allies, a => Assert.InRange(a.transform.position.x, -410, 10));
+		Assert.Contains(Find.All<Projectile>(), p => !p.Hostile());
 	}
 
 	[Fact]

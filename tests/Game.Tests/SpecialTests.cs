@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -102,8 +103,23 @@ public class SpecialTests
 	public void TheMainMenusShowcaseSpawnsShipsOnBothSides()
 	{
 		Play.Start();
-		Play.Do("click Eng", "wait 3");
+		Play.Do("click Eng");
+		HashSet<ShipHP> hostiles = new HashSet<ShipHP>();
+		bool allyShots = false, hostileShots = false;
+		for (int i = 0; i < 40; i++)
+		{
+			Play.Do("wait 1");
+			ShipHP[] alive = Find.All<ShipHP>().Where(s => s.tag == "HostileAgent" && !s.Dying).ToArray();
+			hostiles.UnionWith(alive);
+			// The count is taken as each frame starts: a ship spawned in the last frame is not in
+			// it yet, and one shot down or gone in it still is.
+			Assert.InRange(Globals.ActiveHostileAgents, alive.Length - 1, alive.Length + 2);
+			allyShots |= Find.All<Projectile>().Any(p => !p.Hostile());
+			hostileShots |= Find.All<Projectile>().Any(p => p.Hostile());
+		}
 		Assert.Contains(Find.All<ShipHP>(), s => s.tag == "Ally");
-		Assert.Contains(Find.All<ShipHP>(), s => s.tag == "HostileAgent");
+		Assert.True(hostiles.Count >= 3);
+		Assert.Contains(hostiles, s => s == null);
+		Assert.True(allyShots && hostileShots);
 	}
 }
