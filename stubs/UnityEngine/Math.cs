@@ -67,11 +67,14 @@ namespace UnityEngine
 		public static Quaternion operator *(Quaternion a, Quaternion b)
 		{
 			a = a.N; b = b.N;
-			return new Quaternion(
+			Quaternion q = new Quaternion(
 				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
 				a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
 				a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w,
 				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+			// Kept at unit length, so a rotation turned every frame does not drift in size.
+			float n = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
 		}
 
 		public static Vector3 operator *(Quaternion q, Vector3 v)
