@@ -178,17 +178,23 @@ public static class Combat
 					go.GetComponent<ConstantMovement>().MovementType = ConstantMovement.SpeedType.CapitalArriveOnly;
 					go.GetComponent<ConstantMovement>().Undock = true;
 					go.AddComponent<Spin>().Type = Spin.RotationType.CapitalShip;
+					// It turns as its Spin says, which AIControl's facing and pitch would undo.
+					go.GetComponent<AIControl>().DirectionControl = go.GetComponent<AIControl>().AutoPitch = false;
 					Rigidbody[] turrets = new Rigidbody[2];
 					for (int i = 0; i < turrets.Length; i++)
 					{
 						GameObject t = Ship("CapitalTurret", "HostileAgent", AgentStatSetUp.AgentBaseType.TurretTriple, ShipWeaponConfiguration.WeaponConfigType.None, FirePointControl.FirePointConfig.CapitalTurretTriple);
-						t.layer = 9;
 						t.AddComponent<FirePoint>().SpecialGun = true;
 						t.AddComponent<Fire>();
 						CopyShots(FirePoint.GetComponent<Fire>(), t.GetComponent<Fire>());
 						t.GetComponent<Fire>().IsTurret = true;
+						// It fires while it is inside the side walls.
+						t.AddComponent<SpecialGunControl>();
 						t.transform.parent = go.transform;
-						t.transform.localPosition = new Vector3(0, i == 0 ? 20 : -20, 0);
+						// Outside the hull, one ahead of it and above, one behind it and below (the
+						// ship's local z is the arena's x once it faces left); as the ship turns,
+						// each comes round in front, where the player's shots reach it.
+						t.transform.localPosition = i == 0 ? new Vector3(30, 0, -45) : new Vector3(-30, 0, 45);
 						turrets[i] = t.GetComponent<Rigidbody>();
 					}
 					go.AddComponent<CapitalshipDeathScript>().Turrets = turrets;
@@ -206,7 +212,8 @@ public static class Combat
 					go.AddComponent<GuaranteedDrop>().Type = GuaranteedDrop.DropType.LargeShip;
 					break;
 			}
-			go.layer = 9;
+			// Once the right wall switches it on, it holds its place in the arena.
+			go.GetComponent<AIControl>().Type = AIControl.MoveType.Boss1;
 			go.GetComponent<Collider>().size = new Vector3(60, 60, 60);
 			go.AddComponent<BossDeathPSHandling>();
 			Scenes.Wire(go);
@@ -265,6 +272,15 @@ public static class Combat
 			guns.FirePointType = points;
 			guns.FirePoint = FirePoint;
 			guns.Turret = Turret;
+			// The shield that takes a shot before the hull; a hostile's, like the hostile, is on
+			// layer 9, where the incineration field burns.
+			GameObject shield = EngineLoop.Prefab(name + "Shield");
+			shield.tag = "Shield";
+			shield.AddComponent<Collider>().size = new Vector3(30, 30, 30);
+			shield.AddComponent<ShieldController>();
+			shield.transform.parent = go.transform;
+			if (tag == "HostileAgent")
+				go.layer = shield.layer = 9;
 			return go;
 		}
 
@@ -286,11 +302,6 @@ public static class Combat
 			ability.AssualtDrones = Drone("AssualtDrones", "Ally", AgentStatSetUp.AgentBaseType.AttackDroneWeak, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, FirePointControl.FirePointConfig.AttackDrones);
 			ability.ShieldDrones = Drone("ShieldDrones", "Ally", AgentStatSetUp.AgentBaseType.ShieldDrone, ShipWeaponConfiguration.WeaponConfigType.AllyAttackDrone, FirePointControl.FirePointConfig.DefenceDrones);
 			ability.OrbiterGO = Scenes.Prefab("Orbiter", typeof(OrbiterControl));
-			GameObject shield = EngineLoop.Prefab(name + "Shield");
-			shield.tag = "Shield";
-			shield.AddComponent<Collider>().size = new Vector3(30, 30, 30);
-			shield.AddComponent<ShieldController>();
-			shield.transform.parent = go.transform;
 			Scenes.Wire(go);
 			return go.GetComponent<Rigidbody>();
 		}
@@ -327,7 +338,6 @@ public static class Combat
 		public Rigidbody Hostile(string name, AgentStatSetUp.AgentBaseType type, ShipWeaponConfiguration.WeaponConfigType weapons, FirePointControl.FirePointConfig points, bool vertical = false, bool drops = true)
 		{
 			GameObject go = AI(name, "HostileAgent", type, weapons, points, vertical);
-			go.layer = 9;
 			if (drops)
 				go.AddComponent<ItemGenerator>();
 			Scenes.Wire(go);

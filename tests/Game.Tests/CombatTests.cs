@@ -80,6 +80,7 @@ public class CombatTests
 		Fire gun = Find.One<Fire>();
 		ShipHP player = Player.GetComponent<ShipHP>(), hostile = Hostile;
 		player.Shield = player.MaxShield = 10;
+		hostile.Shield = hostile.MaxShield = 10;
 		Vector3 p = player.transform.position, h = hostile.transform.position;
 
 		Object.Instantiate(gun.BasicBullet, p, Quaternion.identity).GetComponent<Projectile>().Damage = 4;
@@ -87,6 +88,13 @@ public class CombatTests
 		Play.Do("wait 0.02");
 		Assert.Equal(10, player.Shield, 1);
 		Assert.Equal(player.MaxHealth, player.Health);
+		Assert.Equal(10, hostile.Shield, 1);
+		Assert.Equal(hostile.MaxHealth, hostile.Health);
+
+		// A hostile's shield, too, takes the hit before its hull.
+		Object.Instantiate(gun.BasicBullet, hostile.transform.position, Quaternion.identity).GetComponent<Projectile>().Damage = 4;
+		Play.Do("wait 0.02");
+		Assert.Equal(6, hostile.Shield, 0);
 		Assert.Equal(hostile.MaxHealth, hostile.Health);
 
 		Object.Instantiate(gun.AIBulletWeak, p, Quaternion.identity).GetComponent<Projectile>().Damage = 4;

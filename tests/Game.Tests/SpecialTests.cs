@@ -42,6 +42,17 @@ public class SpecialTests
 	}
 
 	[Fact]
+	public void AChapterEndsLargeShipHoldsInTheArena()
+	{
+		Level("C1L8");
+		Play.Do("wait 30");
+		Rigidbody overseer = Camera.main.GetComponent<GUIGame>().Target;
+		Assert.True(overseer != null);
+		Assert.InRange(overseer.transform.position.x, 250, 340);
+		Assert.Equal("C1L8", Play.Scene);
+	}
+
+	[Fact]
 	public void TheDroneCarriersDronesOrbitIt()
 	{
 		Level("C2L8");
@@ -59,8 +70,22 @@ public class SpecialTests
 	public void TheCapitalShipDiesWithItsTurretsAndDropsItsItems()
 	{
 		Level("C3L8");
-		int items = InvenControl.InvenTotal;
+		// A turret fires once it is inside the side walls, and the player's shots reach the one
+		// in front.
 		CapitalshipDeathScript capital = Find.One<CapitalshipDeathScript>();
+		bool fired = false;
+		for (int i = 0; i < 250 && !fired; i++)
+		{
+			Play.Do("wait 0.02");
+			fired = Find.All<Projectile>().Any(p => p.Hostile() && capital.Turrets.Any(t => (p.transform.position - t.transform.position).magnitude < 5));
+		}
+		Assert.True(fired);
+		ShipHP front = capital.Turrets.OrderBy(t => t.transform.position.x).First().GetComponent<ShipHP>();
+		Transform player = Camera.main.GetComponent<PlayerShipConstructor>().Player.transform;
+		player.position = new Vector3(0, front.transform.position.y, player.position.z);
+		Play.Do("wait 2");
+		Assert.True(front.Health < front.MaxHealth);
+		int items = InvenControl.InvenTotal;
 		foreach (Rigidbody turret in capital.Turrets)
 			turret.GetComponent<ShipHP>().Health = 0;
 		Play.Do("wait 0.2");
