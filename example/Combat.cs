@@ -380,8 +380,10 @@ public static class Combat
 			s.AlienDroneAI2 = Hostile("AlienDroneAI2", AgentStatSetUp.AgentBaseType.AlienDrone2, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1);
 			s.AlienCresentAI1 = Hostile("AlienCresentAI1", AgentStatSetUp.AgentBaseType.AlienCresentFighter, ShipWeaponConfiguration.WeaponConfigType.AIAlienCrecent, FirePointControl.FirePointConfig.G2Cresent);
 			s.AIDroneVertical = Hostile("AIDroneVertical", AgentStatSetUp.AgentBaseType.AlienDrone1, ShipWeaponConfiguration.WeaponConfigType.AIAlien1, FirePointControl.FirePointConfig.G1, true);
-			// A ship crossing the arena vertically fires only between the side walls and is gone
-			// once far off the top or bottom.
+			// A ship crossing the arena vertically (its own move type is kept when the spawner's
+			// draw names none) fires only between the side walls and is gone once far off the top
+			// or bottom.
+			s.AIDroneVertical.GetComponent<AIControl>().Type = AIControl.MoveType.VertStraight;
 			s.AIDroneVertical.gameObject.AddComponent<SpecialGunControl>();
 			s.AIDroneVertical.gameObject.AddComponent<OutOfBoundsRemoval>();
 			return go;
