@@ -208,7 +208,11 @@ public static class Combat
 					id = 4;
 					go = AI("Mothership", "HostileAgent", AgentStatSetUp.AgentBaseType.WeakCommandShip, ShipWeaponConfiguration.WeaponConfigType.None, FirePointControl.FirePointConfig.G1);
 					go.GetComponent<ConstantMovement>().MovementType = ConstantMovement.SpeedType.ArriveOnly;
-					go.AddComponent<MotherShipArmController>().ArmPrefab = Hostile("MothershipArm", AgentStatSetUp.AgentBaseType.MothershipArm, ShipWeaponConfiguration.WeaponConfigType.AIAlienMedium, FirePointControl.FirePointConfig.AlienMedium);
+					// The arm rides on the mothership, past the right wall: it starts switched on
+					// and holds its place.
+					Rigidbody arm = On(Hostile("MothershipArm", AgentStatSetUp.AgentBaseType.MothershipArm, ShipWeaponConfiguration.WeaponConfigType.AIAlienMedium, FirePointControl.FirePointConfig.AlienMedium));
+					arm.GetComponent<AIControl>().Type = AIControl.MoveType.Boss1;
+					go.AddComponent<MotherShipArmController>().ArmPrefab = arm;
 					go.AddComponent<GuaranteedDrop>().Type = GuaranteedDrop.DropType.LargeShip;
 					break;
 			}
