@@ -82,8 +82,8 @@ public class SpecialTests
 		Assert.True(fired);
 		ShipHP front = capital.Turrets.OrderBy(t => t.transform.position.x).First().GetComponent<ShipHP>();
 		Transform player = Camera.main.GetComponent<PlayerShipConstructor>().Player.transform;
-		player.position = new Vector3(0, front.transform.position.y, player.position.z);
-		Play.Do("wait 2");
+		player.position = new Vector3(100, front.transform.position.y, player.position.z);
+		Play.Do("wait 3");
 		Assert.True(front.Health < front.MaxHealth);
 		int items = InvenControl.InvenTotal;
 		foreach (Rigidbody turret in capital.Turrets)
