@@ -274,12 +274,12 @@ public class GUIShop : MonoBehaviour {
 		// Only inventories larger than the visible grid need a scroll limit.
 		if (InvenControl.InvenTotal > (SlotsH * SlotsV))
 		{
-			// Sets the furthest scroll position, rounded up to a whole row plus one. Example with
-			// 7 columns and 10 rows (70 visible slots): 75 items give ((75-70)/7+1)*7 = 7, and 84
-			// items give ((84-70)/7+1)*7 = 21. Integer division drops the partial row, and the +1
-			// adds it back. With 70 or fewer items the value is not recalculated and keeps its
-			// last value.
-			InvenDisplayOffsetMax = (((InvenControl.InvenTotal - (SlotsH * SlotsV)) / SlotsH) + 1) * SlotsH;
+			// Sets the furthest scroll position, rounded up to a whole row. Example with 7
+			// columns and 10 rows (70 visible slots): 75 items give ((75-70+6)/7)*7 = 7, and 84
+			// items give ((84-70+6)/7)*7 = 14. Adding SlotsH - 1 before the integer division
+			// keeps a partial row. With 70 or fewer items the value is not recalculated and keeps
+			// its last value.
+			InvenDisplayOffsetMax = ((InvenControl.InvenTotal - (SlotsH * SlotsV) + SlotsH - 1) / SlotsH) * SlotsH;
 		}
 		
 		KeyboardControls();
@@ -442,9 +442,9 @@ public class GUIShop : MonoBehaviour {
 					for (int i = 0; i < SlotsH; i ++)
 					{
 						// In the shop state several inventory cells can be flagged at once for
-						// selling. Each click toggles a cell. A cell is accepted only while its
-						// flat index is no greater than InvenTotal.
-						if (ConvMP.x > InvenSlots[i, x].xMin && ConvMP.x < InvenSlots[i, x].xMax && ConvMP.y > InvenSlots[i, x].yMin && ConvMP.y < InvenSlots[i, x].yMax && (i + x * SlotsH) <= InvenControl.InvenTotal)
+						// selling. Each click toggles a cell. A cell is accepted only while it
+						// shows an item, its flat index plus the scroll offset below InvenTotal.
+						if (ConvMP.x > InvenSlots[i, x].xMin && ConvMP.x < InvenSlots[i, x].xMax && ConvMP.y > InvenSlots[i, x].yMin && ConvMP.y < InvenSlots[i, x].yMax && (i + x * SlotsH) + InvenDisplayOffset < InvenControl.InvenTotal)
 						{
 							if (InvenSelected[i, x] == 0)
 							{						
@@ -528,7 +528,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					for (int i = 0; i < SlotsH; i ++)
 					{
-						if (ConvMP.x > InvenSlots[i, x].xMin && ConvMP.x < InvenSlots[i, x].xMax && ConvMP.y > InvenSlots[i, x].yMin && ConvMP.y < InvenSlots[i, x].yMax && (i + x * SlotsH) <= InvenControl.InvenTotal)
+						if (ConvMP.x > InvenSlots[i, x].xMin && ConvMP.x < InvenSlots[i, x].xMax && ConvMP.y > InvenSlots[i, x].yMin && ConvMP.y < InvenSlots[i, x].yMax && (i + x * SlotsH) + InvenDisplayOffset < InvenControl.InvenTotal)
 						{
 							if (InvenSelected[i, x] == 0)
 							{		
@@ -744,7 +744,7 @@ public class GUIShop : MonoBehaviour {
 			{
 				for (int i = 0; i < SlotsH; i ++)
 				{
-					if (MousePos.x > InvenSlots[i, x].xMin && MousePos.x < InvenSlots[i, x].xMax && MousePos.y > InvenSlots[i, x].yMin && MousePos.y < InvenSlots[i, x].yMax && (i + x * SlotsH) <= InvenControl.InvenTotal)
+					if (MousePos.x > InvenSlots[i, x].xMin && MousePos.x < InvenSlots[i, x].xMax && MousePos.y > InvenSlots[i, x].yMin && MousePos.y < InvenSlots[i, x].yMax && (i + x * SlotsH) + InvenDisplayOffset < InvenControl.InvenTotal)
 					{
 						GetComponent<GUIToolTip>().ShowToolTip((i + x * SlotsH) + InvenDisplayOffset, false, false, MousePos);
 					}
@@ -808,7 +808,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					for (int i = 0; i < SlotsH; i ++)
 					{
-						if (MousePos.x > ShopSlots[i, x].xMin && MousePos.x < ShopSlots[i, x].xMax && MousePos.y > ShopSlots[i, x].yMin && MousePos.y < ShopSlots[i, x].yMax && (i + x * SlotsH) <= InvenControl.ShopInvenTotal)
+						if (MousePos.x > ShopSlots[i, x].xMin && MousePos.x < ShopSlots[i, x].xMax && MousePos.y > ShopSlots[i, x].yMin && MousePos.y < ShopSlots[i, x].yMax && (i + x * SlotsH) < InvenControl.ShopInvenTotal)
 						{
 							GetComponent<GUIToolTip>().ShowToolTip(i + x * SlotsH, true, false, MousePos);
 						}
@@ -1012,7 +1012,7 @@ public class GUIShop : MonoBehaviour {
 		W4S3 = new Rect(Width * 0.325f, Height * 0.610f, Width * 0.175f, Height * 0.1f);
 		
 		W5T = new Rect(Width * 0.325f, Height * 0.660f, Width * 0.175f, Height * 0.1f);
-		W5S1 = new Rect(Width * 0.325f, Height * 0.771f, Width * 0.175f, Height * 0.1f);
+		W5S1 = new Rect(Width * 0.325f, Height * 0.710f, Width * 0.175f, Height * 0.1f);
 		W5S2 = new Rect(Width * 0.325f, Height * 0.740f, Width * 0.175f, Height * 0.1f);
 		W5S3 = new Rect(Width * 0.325f, Height * 0.770f, Width * 0.175f, Height * 0.1f);
 		
@@ -1081,11 +1081,11 @@ public class GUIShop : MonoBehaviour {
 				{
 					for (int i = 0; i < SlotsH; i++)
 					{
-						if (InvenSlotCount < InvenControl.InvenTotal)
+						if (InvenSlotCount + InvenDisplayOffset < InvenControl.InvenTotal)
 						{
 							// The inventory grid is shifted by InvenDisplayOffset, a multiple of
 							// SlotsH, so scrolling moves one whole row at a time.
-							if (InvenControl.GetItemIcon(InvenSlotCount, false, false) != null)
+							if (InvenControl.GetItemIcon(InvenSlotCount + InvenDisplayOffset, false, false) != null)
 							{
 								GUI.DrawTexture(InvenSlots[i, x], InvenControl.GetItemIcon(InvenSlotCount + InvenDisplayOffset, false, false));
 							}
@@ -1248,9 +1248,9 @@ public class GUIShop : MonoBehaviour {
 				{
 					for (int i = 0; i < SlotsH; i++)
 					{
-						if (InvenSlotCount < InvenControl.InvenTotal)
+						if (InvenSlotCount + InvenDisplayOffset < InvenControl.InvenTotal)
 						{
-							if (InvenControl.GetItemIcon(InvenSlotCount, false, false) != null)
+							if (InvenControl.GetItemIcon(InvenSlotCount + InvenDisplayOffset, false, false) != null)
 							{
 								GUI.DrawTexture(InvenSlots[i, x], InvenControl.GetItemIcon(InvenSlotCount + InvenDisplayOffset, false, false));
 							}
@@ -1414,7 +1414,7 @@ public class GUIShop : MonoBehaviour {
 				{
 					for (int i = 0; i < SlotsH; i++)
 					{
-						if (InvenSlotCount < InvenControl.InvenTotal)
+						if (InvenSlotCount + InvenDisplayOffset < InvenControl.InvenTotal)
 						{
 							GUI.DrawTexture(InvenSlots[i, x], InvenControl.GetItemIcon(InvenSlotCount + InvenDisplayOffset, false, false));
 							if (InvenSelected[i, x] == 1)

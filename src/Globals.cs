@@ -332,10 +332,11 @@ public class Globals : MonoBehaviour
 
 	public static void SetUp()
 	{
-		if(First)
+		if(First && PlayerPrefs.GetInt("SavedData")==0)
          { 
-			// The first run forces full volume and writes it to PlayerPrefs, so LoadData later
-			// reads these values back rather than zeros.
+			// The first run with no saved data forces full volume and writes it to PlayerPrefs,
+			// so LoadData later reads these values back rather than zeros. Later calls, and runs
+			// with saved data, keep the stored settings.
 			PlayerShipType = ShipType.PlayerHuman;
 			EffectsVol = 1.0f;
 			MusicVol = 1.0f;
@@ -344,6 +345,7 @@ public class Globals : MonoBehaviour
 			PlayerPrefs.SetFloat("MusicVolume", MusicVol);
 			PlayerPrefs.SetFloat("EmissionMod", EmissionMod);
 		}
+		First = false;
 
 		//The language option.... i have to check if it passed the code at start.. cuz it might be instatiated
 		if (Language == LanguageType.Undefined)
@@ -510,7 +512,7 @@ public class Globals : MonoBehaviour
 			SetShip(PlayerPrefs.GetInt("CurrentShip"));
 			Chapter = PlayerPrefs.GetInt("Chapter");
 
-			for (int iLoop1=0; iLoop1 < ShipsTotal ; iLoop1 ++)
+			for (int iLoop1=0; iLoop1 < ShipLocks.Length ; iLoop1 ++)
 			{
 				int Checker = PlayerPrefs.GetInt("ShipUnlock" + iLoop1);
 				
@@ -621,7 +623,7 @@ public class Globals : MonoBehaviour
 		
 		PlayerPrefs.SetInt("CurrentShip", CurrentShip);
 		
-		for(int iLoop2=0;iLoop2<ShipsTotal;iLoop2++)
+		for(int iLoop2=0;iLoop2<ShipLocks.Length;iLoop2++)
 		{
 			bool Checker = ShipLocks[iLoop2];
 			

@@ -422,6 +422,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[6,5]==0)
 				{
+					EquippedItems[6,0] = 1;	//normal hull
+					EquippedItems[6,1] = 2;
 					EquippedItems[6,2] = 40;
 					EquippedItems[6,3] = 5;
 					EquippedItems[6,4] = 0f;
@@ -429,6 +431,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[7,5]==0)
 				{
+					EquippedItems[7,0] = 2;	//normal shield
+					EquippedItems[7,1] = 2;
 					EquippedItems[7,2] = 0;
 					EquippedItems[7,3] = 0f;
 					EquippedItems[7,4] = 1f;
@@ -487,6 +491,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[6,5]==0)
 				{
+					EquippedItems[6,0] = 1;	//normal hull
+					EquippedItems[6,1] = 2;
 					EquippedItems[6,2] = 40;
 					EquippedItems[6,3] = 5;
 					EquippedItems[6,4] = 0f;;
@@ -494,6 +500,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[7,5]==0)
 				{
+					EquippedItems[7,0] = 2;	//normal shield
+					EquippedItems[7,1] = 2;
 					EquippedItems[7,2] = 20;
 					EquippedItems[7,3] = 0.1f;
 					EquippedItems[7,4] = 1f;
@@ -542,6 +550,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[6,5]==0)
 				{
+					EquippedItems[6,0] = 1;	//normal hull
+					EquippedItems[6,1] = 2;
 					EquippedItems[6,2] = 40;
 					EquippedItems[6,3] = 5;
 					EquippedItems[6,4] = 0f;
@@ -549,6 +559,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[7,5]==0)
 				{
+					EquippedItems[7,0] = 2;	//normal shield
+					EquippedItems[7,1] = 2;
 					EquippedItems[7,2] = 20;
 					EquippedItems[7,3] = 0.1f;
 					EquippedItems[7,4] = 1f;
@@ -571,7 +583,7 @@ public class InvenControl : MonoBehaviour
 				{// plasma gun
 					PlayerWeapons[0]= Projectile.ProjType.PlasmaGun;
 					EquippedItems[0,0] = 0;
-					EquippedItems[0,1] = 4;
+					EquippedItems[0,1] = 6;
 					EquippedItems[0,2] = 3;
 					EquippedItems[0,3] = 0.4f;
 					EquippedItems[0,4] = 200;
@@ -581,7 +593,7 @@ public class InvenControl : MonoBehaviour
 				{ // plasma gun
 					PlayerWeapons[1]= Projectile.ProjType.PlasmaGun;
 					EquippedItems[1,0] = 0;
-					EquippedItems[1,1] = 4;
+					EquippedItems[1,1] = 6;
 					EquippedItems[1,2] = 3;
 					EquippedItems[1,3] = 0.4f;
 					EquippedItems[1,4] = 200;
@@ -609,6 +621,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[6,5]==0)
 				{
+					EquippedItems[6,0] = 1;	//normal hull
+					EquippedItems[6,1] = 2;
 					EquippedItems[6,2] = 40;
 					EquippedItems[6,3] = 5;
 					EquippedItems[6,4] = 0f;
@@ -616,6 +630,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[7,5]==0)
 				{
+					EquippedItems[7,0] = 2;	//normal shield
+					EquippedItems[7,1] = 2;
 					EquippedItems[7,2] = 60;
 					EquippedItems[7,3] = 0.1f;
 					EquippedItems[7,4] = 1f;
@@ -637,7 +653,7 @@ public class InvenControl : MonoBehaviour
 				{ // plasma gun
 					PlayerWeapons[0]= Projectile.ProjType.PlasmaGun;
 					EquippedItems[0,0] = 0;
-					EquippedItems[0,1] = 1;
+					EquippedItems[0,1] = 6;
 					EquippedItems[0,2] = 3;
 					EquippedItems[0,3] = 0.5f;
 					EquippedItems[0,4] = 200;
@@ -646,7 +662,7 @@ public class InvenControl : MonoBehaviour
 				{  // plasma gun
 					PlayerWeapons[1]= Projectile.ProjType.PlasmaGun;
 					EquippedItems[1,0] = 0;
-					EquippedItems[1,1] = 2;
+					EquippedItems[1,1] = 6;
 					EquippedItems[1,2] = 3;
 					EquippedItems[1,3] = 0.5f;
 					EquippedItems[1,4] = 200;
@@ -674,6 +690,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[6,5]==0)
 				{
+					EquippedItems[6,0] = 1;	//normal hull
+					EquippedItems[6,1] = 2;
 					EquippedItems[6,2] = 40;
 					EquippedItems[6,3] = 5;
 					EquippedItems[6,4] = 0f;
@@ -681,6 +699,8 @@ public class InvenControl : MonoBehaviour
 
 				if (EquippedItems[7,5]==0)
 				{
+					EquippedItems[7,0] = 2;	//normal shield
+					EquippedItems[7,1] = 2;
 					EquippedItems[7,2] = 40;
 					EquippedItems[7,3] = 0.2f;
 					EquippedItems[7,4] = 0.4f;
@@ -1524,13 +1544,13 @@ public class InvenControl : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Saves the empty table while InvenTotal still holds the old count.
+		/// Empties the table and saves it with a count of 0.
 		/// </summary>
 		public static void WipeInven()
 		{
 			Inventory= new float[MaxInvenSize,8];
-			SavePlayerInven();
 			InvenTotal=0;
+			SavePlayerInven();
 		}
 
 	public static void CompareItem ()
@@ -1619,7 +1639,7 @@ public class InvenControl : MonoBehaviour
 	/// <summary>
 	/// Sorts the whole table by value first, then bubble-sorts by ascending Type over Start..End.
 	/// Bubble passes only swap unequal neighbours, so items keep their value order within each
-	/// type.
+	/// type. An empty row (Value 0) is never moved up, so it stays after the filled ones.
 	/// </summary>
 	private static void SortByType(int Start, int End, bool Shop)
 		{
@@ -1636,13 +1656,13 @@ public class InvenControl : MonoBehaviour
 				{
 					if (Shop==true)
 					{
-						if (ShopInventory[i,0] <ShopInventory[i-1,0])
+						if (ShopInventory[i,0] <ShopInventory[i-1,0] && ShopInventory[i,5] > 0)
 						{
 							SwapItems(i,i-1,true);
 							Swapped++;
 						}
 					}
-					else if (Inventory[i,0] < Inventory[i-1,0])
+					else if (Inventory[i,0] < Inventory[i-1,0] && Inventory[i,5] > 0)
 					{
 						SwapItems(i,i-1,false);
 						Swapped ++;
@@ -1694,9 +1714,9 @@ public class InvenControl : MonoBehaviour
 			}
 			
 			if (Shop==true)
-				LastShopSortType=1;
+				LastShopSortType=2;
 			else
-				LastInvenSortType=1;
+				LastInvenSortType=2;
 		}
 
 		/// <summary>
@@ -1731,9 +1751,9 @@ public class InvenControl : MonoBehaviour
 			}
 			
 			if (Shop==true)
-				LastShopSortType=1;
+				LastShopSortType=3;
 			else
-				LastInvenSortType=1;
+				LastInvenSortType=3;
 		}
 
 		/// <summary>
@@ -1826,7 +1846,7 @@ public class InvenControl : MonoBehaviour
 			{
 				if (Shop==true)
 				{
-						if (InvenID> ShopInvenTotal || InvenID == -1)
+						if (InvenID>= ShopInvenTotal || InvenID == -1)
 								return string.Empty;
 					
 					A = (int)ShopInventory[InvenID, 0];
@@ -1835,7 +1855,7 @@ public class InvenControl : MonoBehaviour
 				}
 				else
 				{
-						if (InvenID> InvenTotal || InvenID== -1)
+						if (InvenID>= InvenTotal || InvenID== -1)
 								return string.Empty;
 					
 					A = (int)Inventory[InvenID, 0];
@@ -1976,7 +1996,7 @@ public class InvenControl : MonoBehaviour
 			{
 				if (Shop==true)
 				{
-					if (InvenID> ShopInvenTotal || InvenID == -1)
+					if (InvenID>= ShopInvenTotal || InvenID == -1)
 						return string.Empty;
 					
 					A = (int)ShopInventory[InvenID, 0];
@@ -1985,7 +2005,7 @@ public class InvenControl : MonoBehaviour
 				}
 				else
 				{
-					if (InvenID> InvenTotal || InvenID== -1)
+					if (InvenID>= InvenTotal || InvenID== -1)
 						return string.Empty;
 					
 					A = (int)Inventory[InvenID, 0];
@@ -2033,7 +2053,7 @@ public class InvenControl : MonoBehaviour
 			{
 				if (Shop==true)
 				{
-					if (InvenID> ShopInvenTotal || InvenID == -1)
+					if (InvenID>= ShopInvenTotal || InvenID == -1)
 						return string.Empty;
 					
 					A = (int)ShopInventory[InvenID, 0];
@@ -2041,7 +2061,7 @@ public class InvenControl : MonoBehaviour
 				}
 				else
 				{
-					if (InvenID> InvenTotal || InvenID== -1)
+					if (InvenID>= InvenTotal || InvenID== -1)
 						return string.Empty;
 					
 					A = (int)Inventory[InvenID, 0];
@@ -2086,7 +2106,7 @@ public class InvenControl : MonoBehaviour
 			{
 				if (Shop==true)
 				{
-					if (InvenID> ShopInvenTotal || InvenID == -1)
+					if (InvenID>= ShopInvenTotal || InvenID == -1)
 						return string.Empty;
 					
 					A = (int)ShopInventory[InvenID, 0];
@@ -2094,7 +2114,7 @@ public class InvenControl : MonoBehaviour
 				}
 				else
 				{
-					if (InvenID> InvenTotal || InvenID== -1)
+					if (InvenID>= InvenTotal || InvenID== -1)
 						return string.Empty;
 					
 					A = (int)Inventory[InvenID, 0];
@@ -2145,7 +2165,7 @@ public class InvenControl : MonoBehaviour
 			{
 				if (Shop==true)
 				{
-					if (InvenID> ShopInvenTotal || InvenID== -1)
+					if (InvenID>= ShopInvenTotal || InvenID== -1)
 						return null;
 
 					A = (int)ShopInventory[InvenID, 0];
@@ -2154,7 +2174,7 @@ public class InvenControl : MonoBehaviour
 				}
 				else
 				{
-					if (InvenID> InvenTotal || InvenID== -1)
+					if (InvenID>= InvenTotal || InvenID== -1)
 						return null;
 
 					A = (int)Inventory[InvenID, 0];

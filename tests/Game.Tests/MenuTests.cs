@@ -66,13 +66,17 @@ public class MenuTests
 	[Fact]
 	public void ClearingDataResetsProgressButKeepsTheVolumes()
 	{
-		ToMainMenu();
+		Play.Saved("i SavedData 1", "i Language 3", "f MusicVolume 0.4");
+		Play.Do("wait 3.5");
+		Assert.Equal(0.4f, Globals.MusicVol);
 		Globals.PlayerProgress = 35;
 		Globals.Credits = 500;
-		Play.Do("click Opt", "click ClearPrefsIcon");
+		InvenControl.AddItem(1, 2, 5, 1, 100, 400, 1, 1, false);
+		Play.Do("click OptGer", "click ClearPrefsIcon");
 		Assert.Equal(11, Globals.PlayerProgress);
 		Assert.Equal(0, PlayerPrefs.GetInt("Progress"));
-		Assert.Equal(1f, PlayerPrefs.GetFloat("MusicVolume"));
+		Assert.Equal(0, PlayerPrefs.GetInt("InvenTotal"));
+		Assert.Equal(0.4f, PlayerPrefs.GetFloat("MusicVolume"));
 	}
 
 	[Fact]

@@ -50,6 +50,9 @@ public class ShopTests
 		Play.Do(Cell(false, 1), "click Sell");
 		Assert.Equal(200, Globals.Credits);
 		Assert.Equal(2, InvenControl.InvenTotal);
+		// The cell after the last item holds nothing to select or sell.
+		Play.Do(Cell(false, 2), "click Sell");
+		Assert.Equal(2, InvenControl.InvenTotal);
 		Play.Do("click SellAll");
 		Assert.Equal(600, Globals.Credits);
 		Assert.Equal(0, InvenControl.InvenTotal);
@@ -59,12 +62,14 @@ public class ShopTests
 	public void AfterScrollingTheItemShownIsTheOneSoldAndFitted()
 	{
 		Shop(credits: 0);
-		Give(0, 1, Enumerable.Range(10, 80).Select(v => (float)v).ToArray());
-		Play.Do("wait 0.1", "scroll -1");
-		// The first visible cell is now the first of the inventory's second row.
-		float shown = InvenControl.Inventory[7, 5];
+		Give(0, 1, Enumerable.Range(10, 84).Select(v => (float)v).ToArray());
+		// 84 items fill twelve rows, so the ten shown scroll by two rows at most.
+		Play.Do("wait 0.1", "scroll -1", "scroll -1", "scroll -1");
+		float shown = InvenControl.Inventory[14, 5];
 		Play.Do(Cell(false, 0), "click Sell");
 		Assert.Equal(shown, Globals.Credits);
+		Play.Do("scroll 1");
+		// The first visible cell is now the first of the inventory's second row.
 
 		shown = InvenControl.Inventory[7, 5];
 		Play.Do("click Equip", Cell(false, 0), "click 141 385");
@@ -82,6 +87,13 @@ public class ShopTests
 		Assert.Equal(new float[] { 50, 30, 20, 5 }, values);
 		Play.Do("click 1180 80");
 		Assert.Equal(0, InvenControl.Inventory[0, 0]);
+		// A sale keeps the chosen order, and under the type order the emptied row does not
+		// push a hull out of the table.
+		Give(0, 1, 10);
+		Play.Do("click 1020 80", Cell(false, 0), "click Sell", Cell(false, 0), "click Sell");
+		Assert.Equal(new float[] { 20, 10, 5 }, Enumerable.Range(0, 3).Select(i => InvenControl.Inventory[i, 5]).ToArray());
+		Play.Do("click 1180 80", Cell(false, 0), "click Sell");
+		Assert.Equal(new float[] { 20, 5 }, Enumerable.Range(0, 2).Select(i => InvenControl.Inventory[i, 5]).ToArray());
 		Play.Do("click 566 80");
 		float[] stock = Enumerable.Range(0, InvenControl.ShopInvenTotal).Select(i => InvenControl.ShopInventory[i, 5]).ToArray();
 		Assert.Equal(stock.OrderByDescending(v => v), stock);
@@ -118,6 +130,13 @@ public class ShopTests
 		Assert.Equal(3, InvenControl.PlayerWeaponsTotal);
 		Play.Do("click ArrowL");
 		Assert.Equal(2, Globals.CurrentShip);
+
+		// The plasma ships' free guns, hull and shield are shown as what they are.
+		Globals.PlayerProgress = 59;
+		Play.Do("click ArrowR");
+		Assert.Equal(6, InvenControl.EquippedItems[0, 1]);
+		Play.Do("click ArrowR");
+		Assert.Equal(new float[] { 6, 6, 1, 2 }, new[] { InvenControl.EquippedItems[0, 1], InvenControl.EquippedItems[1, 1], InvenControl.EquippedItems[6, 0], InvenControl.EquippedItems[7, 0] });
 	}
 
 	[Fact]
@@ -131,6 +150,7 @@ public class ShopTests
 		Give(1, 2, 250);
 		Play.Do("click PlayGer");
 		Assert.Equal("LevelSelect", Play.Scene);
+		Assert.Equal(1, PlayerPrefs.GetInt("ShipUnlock4"));
 
 		Play.Start(restart: true);
 		Play.Do("wait 3.5", "click PlayGer");
