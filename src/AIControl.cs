@@ -15,9 +15,8 @@ public class AIControl : MonoBehaviour
 	
 	void Start()
 	{
-		// GetFloat(1f) + 1f is above 1 for any positive draw, so MovingUp is true unless the draw
-		// is exactly zero.
-		if(RandomNumGen.GetFloat(1f) +1f >1f)
+		// GetFloat(1f) + 1f lies in 1 to 2, so MovingUp is true for the upper half of the draws.
+		if(RandomNumGen.GetFloat(1f) +1f >1.5f)
 		{ MovingUp = true; }
 		else
 		{ MovingUp = false; }
@@ -152,9 +151,9 @@ public class AIControl : MonoBehaviour
 				break;
 			case MoveType.VertZig: 
 				if(MovingLeft)
-				{ transform.position += new Vector3(MoveSpeed*Time.deltaTime,0,0); }
-				else
 				{ transform.position -= new Vector3(MoveSpeed*Time.deltaTime,0,0); }
+				else
+				{ transform.position += new Vector3(MoveSpeed*Time.deltaTime,0,0); }
 				Up();
 				break;
 			}

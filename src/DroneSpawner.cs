@@ -38,10 +38,8 @@ public class DroneSpawner : MonoBehaviour {
         {
             case DroneType.TargetingDroneOrbit:
                 Orbiter.transform.parent = transform;
-                // These settings go to the OrbiterGO prefab, not the Orbiter instance, so they
-                // only affect copies instantiated later.
-                OrbiterGO.GetComponent<OrbiterControl>().OrbitSpeed = 25;
-                OrbiterGO.GetComponent<OrbiterControl>().Number = Number;
+                Orbiter.GetComponent<OrbiterControl>().OrbitSpeed = 25;
+                Orbiter.GetComponent<OrbiterControl>().Number = Number;
 
                 //Instantiate targeting drones and orbit them around!
                 Drones = new Rigidbody[Mathf.Max(Number, 0)];
@@ -50,9 +48,8 @@ public class DroneSpawner : MonoBehaviour {
                 for (int i = 0; i < Number; i++)
                 {
                     var spawn = (Rigidbody)Instantiate(AttackTargetingDrone, transform.position, transform.rotation);
-                    // Integer division: 360/7 is 51, so seven drones cover 357 degrees and leave a
-                    // gap.
-                    spawn.transform.Rotate(0, ((360/Number)*i), 0);                    
+                    // Float division spaces any count evenly: seven drones sit 51.4 degrees apart.
+                    spawn.transform.Rotate(0, ((360f/Number)*i), 0);                    
                     // Moves the drone out along its rotated forward to sit 50 units from the
                     // spawner, matching the OrbitRange below.
                     spawn.transform.Translate(Vector3.forward * 50);
@@ -78,7 +75,7 @@ public class DroneSpawner : MonoBehaviour {
 			Orbiter = (GameObject)Instantiate(OrbiterGO, gameObject.transform.position, new Quaternion(0, 0, 0, 0));
 			
 			Orbiter.transform.parent = transform;
-			OrbiterGO.GetComponent<OrbiterControl>().OrbitSpeed = 25;
+			Orbiter.GetComponent<OrbiterControl>().OrbitSpeed = 25;
 		}
 	}
 

@@ -128,9 +128,8 @@ public class Fire : MonoBehaviour{
 	/// </summary>
 	public void FireProjectile(Projectile.ProjType Type, Projectile.FireType FType){
 		if(Time.time > NextShot){
-            // BirthStamp is never later than Time.time, so this is always true and the check runs
-            // on every shot.
-            if (BirthStamp < Time.time + BugCheckLimit)
+            // Only shots in the first BugCheckLimit seconds after spawn run the check.
+            if (Time.time < BirthStamp + BugCheckLimit)
             {
                 GetComponent<FirePoint>().WeaponTypeCheck();
             }
@@ -223,8 +222,7 @@ public class Fire : MonoBehaviour{
 					break;
 				case Projectile.ProjType.AllyAIGattlingPlasma:
                     SpreadSize = 50;
-                    // Fires the AIGattlingPlasma prefab; AllyAIGattlingPlasma is never used.
-                    FireShot(FType, AIGattlingPlasma, (int)Damage, 5, MuzzleVel, SpreadSize, Target, new Vector3(0, 270, 90));
+                    FireShot(FType, AllyAIGattlingPlasma, (int)Damage, 5, MuzzleVel, SpreadSize, Target, new Vector3(0, 270, 90));
 					NextShot = Time.time + Refire;
 					break;
                 case Projectile.ProjType.AutoCannon:

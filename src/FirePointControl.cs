@@ -104,7 +104,7 @@ public class FirePointControl : MonoBehaviour
             case FirePointConfig.AllyOverseer:
                 CreateTurret(GetComponent<ShipWeaponConfiguration>().W1, GetComponent<ShipWeaponConfiguration>().FT1, new Vector3(14, 10, -48), 0, Weapon1);
                 CreateTurret(GetComponent<ShipWeaponConfiguration>().W2, GetComponent<ShipWeaponConfiguration>().FT2, new Vector3(-14, 10, -48), 1, Weapon2);
-                CreateTurret(GetComponent<ShipWeaponConfiguration>().W3, GetComponent<ShipWeaponConfiguration>().FT3, new Vector3(0, -4, -55), 0, Weapon3);
+                CreateTurret(GetComponent<ShipWeaponConfiguration>().W3, GetComponent<ShipWeaponConfiguration>().FT3, new Vector3(0, -4, -55), 2, Weapon3);
                 break;
             case FirePointConfig.DefenceDrones:
                 CreateFirePoint(GetComponent<ShipWeaponConfiguration>().W1, GetComponent<ShipWeaponConfiguration>().FT1, new Vector3(0, 0, 5.6f), 0, Weapon1);

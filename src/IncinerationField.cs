@@ -26,15 +26,14 @@ public class IncinerationField : MonoBehaviour
     }
 
     /// <summary>
-    /// Only objects on layer 9 are hurt. NextDamageTick is set only when a hit lands, and it is
-    /// shared by every collider in the field, so the field deals at most one hit per 0.2 s in
-    /// total.
+    /// Only objects on layer 9 are hurt. The hit sound plays and NextDamageTick is set only when
+    /// a hit lands, and the tick is shared by every collider in the field, so the field deals at
+    /// most one hit per 0.2 s in total.
     /// </summary>
     void OnTriggerStay(Collider coll)
     {
         if (Time.time > NextDamageTick && coll.gameObject.layer == 9)
         {
-            CombatSounds.IFOnHit(transform.position);
             // With Damage 1 and a deltaTime of 0.016, the product truncates to 0 and is then
             // raised to 1, so each tick usually deals 1.
             damage = (int)((float)Damage * Time.deltaTime);
@@ -63,6 +62,7 @@ public class IncinerationField : MonoBehaviour
     void SpawnPS(Vector3 Position)
     {
         NextDamageTick = Time.time + DamageTickRegulatiry;
+        CombatSounds.IFOnHit(transform.position);
         ParticleSystem PS = (ParticleSystem)Instantiate(OnHit1, Position, new Quaternion());
     }
 }

@@ -17,8 +17,9 @@ public class NavControler : MonoBehaviour {
             // Requires a parent holding PlayerControl; speed is read from it every frame.
             transform.Translate(Vector3.forward * transform.parent.GetComponent<PlayerControl>().MoveSpeedTotal * Time.deltaTime);
             // The parent is moved to this object's new position so the player follows the
-            // navigator.
+            // navigator, which then sits back on the parent's origin.
             transform.parent.transform.position = transform.position;
+            transform.localPosition = Vector3.zero;
         }
 
         }

@@ -86,7 +86,7 @@ public class PlayerAbilityHandler : MonoBehaviour {
 		if (Orbiter == null){
 			Orbiter=(GameObject)Instantiate(OrbiterGO,transform.position,new Quaternion());
 			Orbiter.transform.parent=transform;
-			OrbiterGO.GetComponent<OrbiterControl>().OrbitSpeed=25;
+			Orbiter.GetComponent<OrbiterControl>().OrbitSpeed=25;
 		}
 	}
 	private void ActivateDefenceDrones(){

@@ -32,7 +32,7 @@ public class PlayerControl : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		MoveSpeedTotal=PlayerStatSetUp.Speed;//get speed from player stats
+		MoveSpeedTotal=PlayerStatSetUp.Speed/10;//get speed from player stats, scaled as below
 		
 	}
 	
@@ -43,8 +43,7 @@ public class PlayerControl : MonoBehaviour {
 			MoveSpeedTotal=PlayerStatSetUp.Speed;//get speed from player stats
 			MoveSpeedTotal/=10;
 		}
-		// Start copies the raw stat, so any value above 5 is treated as unscaled and divided here.
-		// For example, 14 becomes 1.4.
+		// Any value above 5 is treated as unscaled and divided here. For example, 14 becomes 1.4.
 		if (MoveSpeedTotal>5){//every other instance play safe
 			MoveSpeedTotal/=10;
 		}

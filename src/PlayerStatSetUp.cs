@@ -49,8 +49,8 @@ public class PlayerStatSetUp : MonoBehaviour {
 		case 2: ShieldSize+=InvenControl.EquippedItems[8,2];break;//shield size iex (Life Drain)
 		}
 		if (!Show) {
-			SetUpPlayerInstance(Player.GetComponent<ShipHP>());
 			if (Player!=null){
+				SetUpPlayerInstance(Player.GetComponent<ShipHP>());
 				//abilities
 				switch ((int) InvenControl.EquippedItems[8,1]){//what type of iex do we have if any in the thrusters (no case 2 shield boost done
 				case 3:Player.GetComponent<PlayerAbilityHandler>().SetAbility(PlayerAbilityHandler.AbilityType.EMP,InvenControl.EquippedItems[8,2]);break;//EMP Iex

@@ -139,6 +139,14 @@ public class CombatTests
 		Play.Do("mouse 640 100 6");
 		Assert.True(Player.transform.position.y > 50);
 		Assert.True(System.Math.Abs(Player.transform.position.x) < 20);
+
+		// A heavy hull brings the speed stat down to 4, a tenth of that a frame.
+		InvenControl.EquippedItems[6, 3] = 10;
+		Application.LoadLevel("C1L1");
+		Play.Do("wait 0.1");
+		x = Player.transform.position.x;
+		Play.Do("hold D 0.5");
+		Assert.InRange(Player.transform.position.x - x, 5, 15);
 	}
 
 	[Fact]
@@ -190,6 +198,7 @@ public class CombatTests
 		Level("C1L1", 5);
 		Play.Do("key Space", "wait 0.5");
 		Assert.Equal(3, Find.All<OrbitController>().Length);
+		Assert.Equal(25, Find.One<OrbitController>().transform.parent.GetComponent<OrbiterControl>().OrbitSpeed);
 		Assert.True(Find.All<OrbitController>().All(d => d.transform.parent.parent == Player.transform));
 
 		Level("C1L1", 8);
@@ -226,6 +235,25 @@ public class CombatTests
 		Assert.Equal("C3L8", Play.Scene);
 		Assert.InRange(Find.All<ShipHP>().Length, 5, 12);
 		Assert.Null(Find.All<ConstantMovementVertical>().FirstOrDefault());
+	}
+
+	[Fact]
+	public void AIShipsStartEitherWayAndZigTowardTheirSide()
+	{
+		Level("C3L8");
+		Rigidbody prefab = Camera.main.GetComponent<SpawnerController>().SpawnerTop.GetComponent<CombatSpawner>().AIDroneVertical;
+		AIControl[] drones = Enumerable.Range(0, 20).Select(i => ((Rigidbody)Object.Instantiate(prefab, Vector3.zero, Quaternion.identity)).GetComponent<AIControl>()).ToArray();
+		Play.Do("wait 0.1");
+		Assert.Contains(drones, d => d.MovingUp);
+		Assert.Contains(drones, d => !d.MovingUp);
+		foreach (AIControl d in drones)
+		{
+			d.Type = AIControl.MoveType.VertZig;
+			d.MovingLeft = true;
+			d.Active = true;
+		}
+		Play.Do("wait 0.5");
+		Assert.All(drones, d => Assert.True(d.transform.position.x < -5));
 	}
 
 	[Fact]

@@ -60,6 +60,7 @@ public class SpecialTests
 		OrbitController[] drones = Find.All<OrbitController>();
 		Assert.Equal(3, drones.Length);
 		Assert.All(drones, d => Assert.NotNull(d.transform.parent.parent.GetComponent<DroneSpawner>()));
+		Assert.Equal(25, drones[0].transform.parent.GetComponent<OrbiterControl>().OrbitSpeed);
 		ShipHP carrier = Find.One<DroneSpawner>().GetComponent<ShipHP>();
 		carrier.Health = 0;
 		Play.Do("wait 0.2");
