@@ -30,7 +30,8 @@ public class GUIBanner : MonoBehaviour
 	
 	void OnGUI()
 	{
-		if(Time.time > Timer)
+		// OnGUI runs for every GUI event; the fade steps on the repaint pass, once a frame.
+		if(Time.time > Timer && Event.current.type == EventType.Repaint)
 		{
 			Alpha -= Time.deltaTime/3;
 		}

@@ -53,12 +53,12 @@ public class GUICredits : MonoBehaviour
 	
 		if(StaticEff1.y < -Height)
 		{
-			StaticEff1.y = Height;
+			StaticEff1.y += 2 * Height;
 		}
 	
 		if(StaticEff2.y < -Height)
 		{
-			StaticEff2.y = Height;
+			StaticEff2.y += 2 * Height;
 		}
 		
 		if(Input.GetMouseButtonDown(0))
@@ -100,16 +100,16 @@ public class GUICredits : MonoBehaviour
 		T5 = new Rect(Width * 0.05f, Height * 0.55f, Width * 0.9f, Height * 0.18f);
 		T6 = new Rect(Width * 0.05f, Height * 0.6f, Width * 0.9f, Height * 0.18f);
 		music = new Rect(Width * 0.05f, Height * 0.65f, Width * 0.9f, Height * 0.18f);
-		musicAfter = new Rect(Width * 0.05f, Height * 0.65f, Width * 0.9f, Height * 0.18f);
+		musicAfter = new Rect(Width * 0.05f, Height * 0.70f, Width * 0.9f, Height * 0.18f);
 		Effects = new Rect(Width * 0.05f, Height * 0.8f, Width * 0.9f, Height * 0.18f);
 		
 		// IMGUI layers in call order, so anything drawn later covers what is drawn earlier.
-		GUIDrawText.DrawTextFullBorderShake(TitleRect, GUIStyles.Title, new Color32(26,255,0,50), 1, Strings.GetCreditsHeader());
-		
 		GUI.DrawTexture(StaticEff1, StaticEffect);
 		GUI.DrawTexture(StaticEff2, StaticEffect);
 		GUI.DrawTexture(BgRect, Bg);
 		GUI.DrawTexture(BackRect, Back);
+		
+		GUIDrawText.DrawTextFullBorderShake(TitleRect, GUIStyles.Title, new Color32(26,255,0,50), 1, Strings.GetCreditsHeader());
 		
 		GUIDrawText.DrawTextFullBorderShake(Roles, GUIStyles.SubTitle, new Color32(26,255,0,50), 1, Strings.GetCredits1());
 		GUIDrawText.DrawTextFullBorderShake(musicT, GUIStyles.SubTitle, new Color32(26,255,0,50), 1, Strings.GetCredits2());

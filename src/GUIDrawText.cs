@@ -115,9 +115,8 @@ public class GUIDrawText : MonoBehaviour
 		Rect ShadowPos = new Rect();
 		GUIStyle ShadowStyle = new GUIStyle();
 		
-		// GUIStyle is a class, so TestStyle is the caller's style object, not a copy.
-		// Style.alignment is saved below so it can be put back after the main label.
-		GUIStyle TestStyle = Style;
+		// TestStyle is a copy, so the caller's style keeps its colour and alignment.
+		GUIStyle TestStyle = new GUIStyle(Style);
 		
 		int XOffset = RandomNumGen.GetInt(ShadowSize*2)/2;
 		int YOffset = RandomNumGen.GetInt(ShadowSize*2)/2;
@@ -133,7 +132,7 @@ public class GUIDrawText : MonoBehaviour
 		TestStyle.font = Style.font;
 		TestStyle.fontSize = Style.fontSize;
 		TestStyle.wordWrap = Style.wordWrap;
-		TestStyle.normal.textColor = color;
+		TestStyle.normal.textColor = Style.normal.textColor;
 		
 		TextAnchor Alignment = Style.alignment;
 		
@@ -265,6 +264,6 @@ public class GUIDrawText : MonoBehaviour
 		TempPos.x += ShadowSize * 2;
 		GUI.Label(TempPos, Text, ShadowStyle);
 		
-		GUI.Label(ShadowPos, Text, ShadowStyle);
+		GUI.Label(ShadowPos, Text, Style);
 	}
 }

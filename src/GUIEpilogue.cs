@@ -124,17 +124,21 @@ public class GUIEpilogue : MonoBehaviour
 		ScrUp = new Rect(Width * 0.85f, Height * 0.4f, Width * 0.1f, Height * 0.1f);
 		ScrDown = new Rect(Width * 0.85f, Height * 0.55f, Width * 0.1f, Height * 0.1f);
 		
-		StaticEff1.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
-		StaticEff2.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
+		// OnGUI runs for every GUI event; the static moves on the repaint pass, once a frame.
+		if (Event.current.type == EventType.Repaint)
+		{
+			StaticEff1.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
+			StaticEff2.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
+		}
 	
 		if(StaticEff1.y < -Height)
 		{
-			StaticEff1.y = Height;
+			StaticEff1.y += 2 * Height;
 		}
 	
 		if(StaticEff2.y < -Height)
 		{
-			StaticEff2.y = Height;
+			StaticEff2.y += 2 * Height;
 		}
 		
 		// Each scroll step lifts the text by ScrollOffset pixels. With Height 1080 and ScrollCount

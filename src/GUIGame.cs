@@ -163,67 +163,67 @@ public class GUIGame : MonoBehaviour {
 					if(mouse.x > BackRect.x && mouse.x < (BackRect.x + BackRect.width) && mouse.y > BackRect.y && mouse.y < (BackRect.y + BackRect.height)){
 						ShowOptions = false;
 					}
-				}
 				
-				// The sliders and fullscreen toggle are hit-tested whenever the game is paused,
-				// including when the options panel is hidden, using the rects left from the last
-				// time the panel was drawn.
-				if(mouse.x > MusicBg.x && mouse.x < (MusicBg.x + MusicBg.width) && mouse.y > MusicBg.y && mouse.y < (MusicBg.y + MusicBg.height)){
-					// The click position across the slider maps linearly to 0..1; e.g. a slider
-					// spanning x 576 to 1344 clicked at 960 gives 0.5. Values above 0.95 snap to 1
-					// and below 0.075 snap to 0 so the ends are easy to reach.
-					Globals.MusicVol = (mouse.x - MusicBg.xMin)/(MusicBg.xMax - MusicBg.xMin);
+					// The sliders and fullscreen toggle are hit-tested only while the options
+					// panel is shown, using the rects from its last draw, and the toggle only
+					// where it is drawn.
+					if(mouse.x > MusicBg.x && mouse.x < (MusicBg.x + MusicBg.width) && mouse.y > MusicBg.y && mouse.y < (MusicBg.y + MusicBg.height)){
+						// The click position across the slider maps linearly to 0..1; e.g. a slider
+						// spanning x 576 to 1344 clicked at 960 gives 0.5. Values above 0.95 snap to 1
+						// and below 0.075 snap to 0 so the ends are easy to reach.
+						Globals.MusicVol = (mouse.x - MusicBg.xMin)/(MusicBg.xMax - MusicBg.xMin);
 					
-					if(Globals.MusicVol > 0.95f){
-						Globals.MusicVol = 1f;
+						if(Globals.MusicVol > 0.95f){
+							Globals.MusicVol = 1f;
+						}
+					
+						if(Globals.MusicVol < 0.075f){
+							Globals.MusicVol = 0f;
+						}
+					
+						PlayerPrefs.SetFloat("MusicVolume", Globals.MusicVol);
+						CombatSounds.ClickEffect();
 					}
-					
-					if(Globals.MusicVol < 0.075f){
-						Globals.MusicVol = 0f;
-					}
-					
-					PlayerPrefs.SetFloat("MusicVolume", Globals.MusicVol);
-					CombatSounds.ClickEffect();
-				}
 				
-				if(mouse.x > EffectsBg.x && mouse.x < (EffectsBg.x + EffectsBg.width) && mouse.y > EffectsBg.y && mouse.y < (EffectsBg.y + EffectsBg.height)){
-					Globals.EffectsVol = (mouse.x - EffectsBg.xMin)/(EffectsBg.xMax - EffectsBg.xMin);
+					if(mouse.x > EffectsBg.x && mouse.x < (EffectsBg.x + EffectsBg.width) && mouse.y > EffectsBg.y && mouse.y < (EffectsBg.y + EffectsBg.height)){
+						Globals.EffectsVol = (mouse.x - EffectsBg.xMin)/(EffectsBg.xMax - EffectsBg.xMin);
 					
-					if(Globals.EffectsVol > 0.95f){
-						Globals.EffectsVol = 1f;
+						if(Globals.EffectsVol > 0.95f){
+							Globals.EffectsVol = 1f;
+						}
+					
+						if(Globals.EffectsVol < 0.075f){
+							Globals.EffectsVol = 0f;
+						}
+					
+						PlayerPrefs.SetFloat("EffectsVolume", Globals.EffectsVol);
+						CombatSounds.ClickEffect();
 					}
-					
-					if(Globals.EffectsVol < 0.075f){
-						Globals.EffectsVol = 0f;
-					}
-					
-					PlayerPrefs.SetFloat("EffectsVolume", Globals.EffectsVol);
-					CombatSounds.ClickEffect();
-				}
 				
-				if(mouse.x > ParticlesBg.x && mouse.x < (ParticlesBg.x + ParticlesBg.width) && mouse.y > ParticlesBg.y && mouse.y < (ParticlesBg.y + ParticlesBg.height)){
-					Globals.EmissionMod = (mouse.x - ParticlesBg.xMin)/(ParticlesBg.xMax - ParticlesBg.xMin);
+					if(mouse.x > ParticlesBg.x && mouse.x < (ParticlesBg.x + ParticlesBg.width) && mouse.y > ParticlesBg.y && mouse.y < (ParticlesBg.y + ParticlesBg.height)){
+						Globals.EmissionMod = (mouse.x - ParticlesBg.xMin)/(ParticlesBg.xMax - ParticlesBg.xMin);
 					
-					if(Globals.EmissionMod > 0.95f){
-						Globals.EmissionMod = 1f;
+						if(Globals.EmissionMod > 0.95f){
+							Globals.EmissionMod = 1f;
+						}
+					
+						if(Globals.EmissionMod < 0.075f){
+							Globals.EmissionMod = 0f;
+						}
+					
+						PlayerPrefs.SetFloat("EmissionMod", Globals.EmissionMod);
+						PlayerPrefs.SetInt("SavedData", 1);
+						CombatSounds.ClickEffect();
 					}
-					
-					if(Globals.EmissionMod < 0.075f){
-						Globals.EmissionMod = 0f;
-					}
-					
-					PlayerPrefs.SetFloat("EmissionMod", Globals.EmissionMod);
-					PlayerPrefs.SetInt("SavedData", 1);
-					CombatSounds.ClickEffect();
-				}
 				
-				if(mouse.x > FullscreenButton.x && mouse.x < (FullscreenButton.x + FullscreenButton.width) && mouse.y > FullscreenButton.y && mouse.y < (FullscreenButton.y + FullscreenButton.height)){
-					if(Screen.fullScreen) {
-						Screen.fullScreen = false;
-					} else {
-						Screen.fullScreen = true;
+					if(Globals.isPC && mouse.x > FullscreenButton.x && mouse.x < (FullscreenButton.x + FullscreenButton.width) && mouse.y > FullscreenButton.y && mouse.y < (FullscreenButton.y + FullscreenButton.height)){
+						if(Screen.fullScreen) {
+							Screen.fullScreen = false;
+						} else {
+							Screen.fullScreen = true;
+						}
+						CombatSounds.ClickEffect();
 					}
-					CombatSounds.ClickEffect();
 				}
 			} else {
 				if(mouse.x > OptionsIconR.x && mouse.x < (OptionsIconR.x + OptionsIconR.width) && mouse.y > OptionsIconR.y && mouse.y < (OptionsIconR.y + OptionsIconR.height)){
@@ -236,10 +236,9 @@ public class GUIGame : MonoBehaviour {
 				
 				Touch[] oneFinger = Input.touches;
 				
-				// Touches are hit-tested against AbilityBG without flipping y, unlike the mouse
-				// position above.
+				// Touch y is flipped to GUI coordinates like the mouse position above.
 				for(int i=0;i<Input.touchCount;i++){
-					if(oneFinger[i].position.x > AbilityBG.x && oneFinger[i].position.x < (AbilityBG.x + AbilityBG.width) && oneFinger[i].position.y > AbilityBG.y && oneFinger[i].position.y < (AbilityBG.y + AbilityBG.height)){
+					if(oneFinger[i].position.x > AbilityBG.x && oneFinger[i].position.x < (AbilityBG.x + AbilityBG.width) && Height - oneFinger[i].position.y > AbilityBG.y && Height - oneFinger[i].position.y < (AbilityBG.y + AbilityBG.height)){
 						gameObject.GetComponentInChildren<PlayerAbilityHandler>().Activate();
 					}
 				}
@@ -251,15 +250,18 @@ public class GUIGame : MonoBehaviour {
 		// The two static textures scroll upward one screen height apart and each wraps to the
 		// bottom once fully above the top, giving a seamless loop. The rects start from the Width
 		// and Height read at field initialisation in Start.
-		StaticEff1.y -= Height*Globals.StaticScrollSpeed * Time.fixedDeltaTime;
-		StaticEff2.y -= Height*Globals.StaticScrollSpeed * Time.fixedDeltaTime;
+		// OnGUI runs for every GUI event; they move on the repaint pass, once a frame.
+		if(Event.current.type == EventType.Repaint){
+			StaticEff1.y -= Height*Globals.StaticScrollSpeed * Time.deltaTime;
+			StaticEff2.y -= Height*Globals.StaticScrollSpeed * Time.deltaTime;
+		}
 		
 		if(StaticEff1.y < -Height){
-			StaticEff1.y = Height;
+			StaticEff1.y += 2 * Height;
 		}
 		
 		if(StaticEff2.y < -Height){
-			StaticEff2.y = Height;
+			StaticEff2.y += 2 * Height;
 		}
 		
 		// The player ship is looked up under the main camera every GUI call; when none is found
@@ -404,9 +406,9 @@ public class GUIGame : MonoBehaviour {
 					// If both values are integers the division truncates, and an allowance of zero
 					// divides by zero.
 					AddedText = ((Globals.EnemySlipAllowance-Globals.EnemiesSliped)*(100/Globals.EnemySlipAllowance))+"%";
-					// Once the escape allowance is used up the win message is drawn over the HUD.
+					// Once the escape allowance is used up the failure message is drawn over the HUD.
 					if(Globals.EnemiesSliped >= Globals.EnemySlipAllowance){
-						GUIDrawText.DrawTextFullBorderShakeWithBackground(new Rect(Width*0.2f, Height*0.4f, Width*0.6f, Height*0.2f), GUIStyles.WrappedCenteredSubTitle, new Color32(26, 255, 0, 50), 1, Strings.Win(), BG);
+						GUIDrawText.DrawTextFullBorderShakeWithBackground(new Rect(Width*0.2f, Height*0.4f, Width*0.6f, Height*0.2f), GUIStyles.WrappedCenteredSubTitle, new Color32(26, 255, 0, 50), 1, Strings.Lose(), BG);
 					}
 				} else {
 					AddedText = string.Empty;
@@ -516,17 +518,17 @@ public class GUIGame : MonoBehaviour {
 				EffectsBg = new Rect(Width*0.3f, Height*0.3f, BarWidth, Height*0.15f);
 				EffectsDes = new Rect(0, Height*0.26f, Width, Height*0.15f);
 				// Each fill starts 2.5% of the width inside its slider and is reduced by 5% of the
-				// width, so a value of 1 still leaves a margin; small non-zero values give a
-				// negative width, which is why zero values skip drawing.
-				Effects = new Rect(Width*0.325f, Height*0.3f, (BarWidth)*(Globals.EffectsVol)-Width*0.05f, Height*0.15f);
+				// width, so a value of 1 still leaves a margin; small values would give a negative
+				// width, so it stops at 0, and zero values skip drawing.
+				Effects = new Rect(Width*0.325f, Height*0.3f, Mathf.Max(0, (BarWidth)*(Globals.EffectsVol)-Width*0.05f), Height*0.15f);
 				
 				MusicBg = new Rect(Width*0.3f, Height*0.55f, BarWidth, Height*0.15f);
 				MusicDes = new Rect(0, Height*0.51f, Width, Height*0.15f);
-				Music = new Rect(Width*0.325f, Height*0.55f, (BarWidth)*(Globals.MusicVol)-Width*0.05f, Height*0.15f);
+				Music = new Rect(Width*0.325f, Height*0.55f, Mathf.Max(0, (BarWidth)*(Globals.MusicVol)-Width*0.05f), Height*0.15f);
 				
 				ParticlesBg = new Rect(Width*0.3f, Height*0.8f, BarWidth, Height*0.15f);
 				ParticlesDes = new Rect(0, Height*0.76f, Width, Height*0.15f);
-				Particles = new Rect(Width*0.325f, Height*0.8f, (BarWidth)*(Globals.EmissionMod)-Width*0.05f, Height*0.15f);
+				Particles = new Rect(Width*0.325f, Height*0.8f, Mathf.Max(0, (BarWidth)*(Globals.EmissionMod)-Width*0.05f), Height*0.15f);
 				
 				ClearPrefsText = new Rect(Width*0.75f, Height*0.85f, Width*0.25f, Height*0.1f);
 				ClearPrefsIconR = new Rect(Width*0.92f, Height*0.9f, Width*0.08f, Height*0.1f);
@@ -546,8 +548,8 @@ public class GUIGame : MonoBehaviour {
 				GUIDrawText.DrawTextFullBorderShake(MusicDes, GUIStyles.CentredSubTitle, new Color32(26, 255, 0, 50), 1, Strings.GetOptionsMusic());
 				GUIDrawText.DrawTextFullBorderShake(ParticlesDes, GUIStyles.CentredSubTitle, new Color32(26, 255, 0, 50), 1, Strings.GetOptionsParticles());
 				
-				// The fullscreen label and toggle are drawn only on PC, but the click test in
-				// Update has no such check.
+				// The fullscreen label and toggle are drawn only on PC, and Update tests clicks on
+				// them only there.
 				if(Globals.isPC){
 					GUIDrawText.DrawTextFullBorderShake(FullscreenText, GUIStyles.CentredSubTitle, new Color32(26, 255, 0, 50), 1, Strings.GetOptionsFullscreen());
 				}

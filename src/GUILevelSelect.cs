@@ -150,11 +150,10 @@ public class GUILevelSelect : MonoBehaviour {
 		}
 		if(Time.time>kbConDelay){
 			if(Briefing){
-				// BackDown latches Escape until it is released (see the key-up checks at the end
-				// of Update). Without the latch, one press would close the briefing and then leave
-				// the screen on the next frame. Backspace is not latched, so it acts on every
-				// frame while held.
-				if(Input.GetKey(KeyCode.Backspace) || (Input.GetKey(KeyCode.Escape)&&!BackDown)){
+				// BackDown latches Backspace and Escape until released (see the key-up checks at
+				// the end of Update). Without the latch, one press would close the briefing and
+				// then leave the screen on the next frame.
+				if((Input.GetKey(KeyCode.Backspace) || Input.GetKey(KeyCode.Escape))&&!BackDown){
 					Briefing=false;
 					CombatSounds.ClickEffect();
 					BackDown=true;
@@ -171,7 +170,7 @@ public class GUILevelSelect : MonoBehaviour {
 				
 			}
 			else{
-				if(Input.GetKey(KeyCode.Backspace) || (Input.GetKey(KeyCode.Escape)&&!BackDown)){
+				if((Input.GetKey(KeyCode.Backspace) || Input.GetKey(KeyCode.Escape))&&!BackDown){
 					Application.LoadLevel("Inventory");
 					CombatSounds.ClickEffect();
 					BackDown=true;
@@ -390,16 +389,19 @@ public class GUILevelSelect : MonoBehaviour {
 		PlayR=new Rect(Width*.82F,Height*.86F,Width*0.18F,Height*0.14F);
 		
 		// Two full-screen static tiles, one screen apart, scroll upward together. When a tile is
-		// fully above the screen (y < -Height), it jumps to y = Height, below the other tile, so
-		// the loop has no gap.
-		StaticEff1.y-=(Height*Globals.StaticScrollSpeed)*Time.deltaTime;
-		StaticEff2.y-=(Height*Globals.StaticScrollSpeed)*Time.deltaTime;
+		// fully above the screen (y < -Height), it moves down two heights, keeping what it went
+		// past, to sit just below the other tile, so the loop has no gap.
+		// OnGUI runs for every GUI event; the tiles move on the repaint pass, once a frame.
+		if(Event.current.type==EventType.Repaint){
+			StaticEff1.y-=(Height*Globals.StaticScrollSpeed)*Time.deltaTime;
+			StaticEff2.y-=(Height*Globals.StaticScrollSpeed)*Time.deltaTime;
+		}
 		
 		if(StaticEff1.y<-Height){
-			StaticEff1.y=Height;
+			StaticEff1.y+=2*Height;
 		}
 		if(StaticEff2.y<-Height){
-			StaticEff2.y=Height;	
+			StaticEff2.y+=2*Height;	
 		}
 		BriefingText.width=Width*0.725F;
 		BriefingText.x=Width*0.075F;

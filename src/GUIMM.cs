@@ -96,15 +96,15 @@ public class GUIMM : MonoBehaviour
             // 540 px/s.
             StaticEff1.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
             StaticEff2.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
-            // Once a copy has moved a full screen height above the top, it jumps back to start
-            // just below the bottom.
+            // Once a copy has moved a full screen height above the top, it moves down two heights,
+            // keeping what it went past, to sit just below the other copy.
             if (StaticEff1.y < -Height)
             {
-                StaticEff1.y = Height;
+                StaticEff1.y += 2 * Height;
             }
             if (StaticEff2.y < -Height)
             {
-                StaticEff2.y = Height;
+                StaticEff2.y += 2 * Height;
             }
 
             if (Input.GetMouseButtonDown(0))

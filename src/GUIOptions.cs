@@ -70,11 +70,11 @@ public class GUIOptions : MonoBehaviour
         StaticEff2.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
         if (StaticEff1.y < -Height)
         {
-            StaticEff1.y = Height;
+            StaticEff1.y += 2 * Height;
         }
         if (StaticEff2.y < -Height)
         {
-            StaticEff2.y = Height;
+            StaticEff2.y += 2 * Height;
         }
 
         if (Input.GetMouseButtonDown(0))
@@ -158,7 +158,7 @@ public class GUIOptions : MonoBehaviour
                 }
             }
 
-            if (MousePos.x > FullscreenButton.x && MousePos.x < FullscreenButton.xMax)   // If MousePos xwithin Button X
+            if (Globals.isPC && MousePos.x > FullscreenButton.x && MousePos.x < FullscreenButton.xMax)   // If MousePos xwithin Button X, where it is drawn
             {
                 if (MousePos.y > FullscreenButton.y && MousePos.y < FullscreenButton.yMax) // If MousePos y within Button y
                 {
@@ -194,17 +194,17 @@ public class GUIOptions : MonoBehaviour
         EffectsBg = new Rect(Width * 0.3f, Height * 0.3f, BarWidth, Height * 0.15f);
         EffectsDes = new Rect(0, Height * 0.26f, Width, Height * 0.15f);
         // The fill starts 2.5% of the width inside the bar and is 5% of the width shorter than
-        // BarWidth × value. At a value of 1 it spans 32.5% to 67.5%, which leaves a 2.5% inset on
-        // both ends of the 30%–70% bar.
-        Effects = new Rect(Width * 0.325f, Height * 0.3f, BarWidth * Globals.EffectsVol - Width * 0.05f, Height * 0.15f);
+        // BarWidth × value, and no shorter than 0. At a value of 1 it spans 32.5% to 67.5%, which
+        // leaves a 2.5% inset on both ends of the 30%–70% bar.
+        Effects = new Rect(Width * 0.325f, Height * 0.3f, Mathf.Max(0, BarWidth * Globals.EffectsVol - Width * 0.05f), Height * 0.15f);
 
         MusicBg = new Rect(Width * 0.3f, Height * 0.55f, BarWidth, Height * 0.15f);
         MusicDes = new Rect(0, Height * 0.51f, Width, Height * 0.15f);
-        Music = new Rect(Width * 0.325f, Height * 0.55f, BarWidth * Globals.MusicVol - Width * 0.05f, Height * 0.15f);
+        Music = new Rect(Width * 0.325f, Height * 0.55f, Mathf.Max(0, BarWidth * Globals.MusicVol - Width * 0.05f), Height * 0.15f);
 
         ParticlesBg = new Rect(Width * 0.3f, Height * 0.8f, BarWidth, Height * 0.15f);
         ParticlesDes = new Rect(0, Height * 0.76f, Width, Height * 0.15f);
-        Particles = new Rect(Width * 0.325f, Height * 0.8f, BarWidth * Globals.EmissionMod - Width * 0.05f, Height * 0.15f);
+        Particles = new Rect(Width * 0.325f, Height * 0.8f, Mathf.Max(0, BarWidth * Globals.EmissionMod - Width * 0.05f), Height * 0.15f);
 
         ClearPrefsText = new Rect(Width * 0.75f, Height * 0.85f, Width * 0.25f, Height * 0.1f);
         ClearPrefsIconR = new Rect(Width * 0.920f, Height * 0.90f, Width * 0.08f, Height * 0.1f);

@@ -103,16 +103,19 @@ public class GUIPrologue : MonoBehaviour {
         ScrUp = new Rect(Width * 0.85f, Height * 0.4f, Width * 0.1f, Height * 0.1f);
         ScrDown = new Rect(Width * 0.85f, Height * 0.55f, Width * 0.1f, Height * 0.1f);
 
-        // Static effect scrolling
-        StaticEff1.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
-        // Scaled by deltaTime so the speed stays the same at any frame rate. StaticScrollSpeed is
-        // in screen heights per second.
-        StaticEff2.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
+        // Static effect scrolling, on the repaint pass only, as OnGUI runs for every GUI event
+        if (Event.current.type == EventType.Repaint)
+        {
+            StaticEff1.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
+            // Scaled by deltaTime so the speed stays the same at any frame rate. StaticScrollSpeed
+            // is in screen heights per second.
+            StaticEff2.y -= Height * Globals.StaticScrollSpeed * Time.deltaTime;
+        }
         // Set the different static effects seperately so they don't pause at ends
         if (StaticEff1.y < -Height)
-            StaticEff1.y = Height;
+            StaticEff1.y += 2 * Height;
         if (StaticEff2.y < -Height)
-            StaticEff2.y = Height;
+            StaticEff2.y += 2 * Height;
 
         // Brief area
         BriefingText = new Rect(Width * 0.075f, Height * (float)0.2 - ScrollOffset * ScrollCount, Width * 0.725f, Height * 3f);

@@ -1028,16 +1028,20 @@ public class GUIShop : MonoBehaviour {
 		// The two static rects are stacked one screen apart and move up at StaticScrollSpeed
 		// screen heights per second. When one has moved fully above the top, it jumps back below
 		// the screen, so the pair always covers the view.
-		StaticEff1.y -= (Height * Globals.StaticScrollSpeed) * Time.deltaTime;
-		StaticEff2.y -= (Height * Globals.StaticScrollSpeed) * Time.deltaTime;
+		// OnGUI runs for every GUI event; the rects move on the repaint pass, once a frame.
+		if (Event.current.type == EventType.Repaint)
+		{
+			StaticEff1.y -= (Height * Globals.StaticScrollSpeed) * Time.deltaTime;
+			StaticEff2.y -= (Height * Globals.StaticScrollSpeed) * Time.deltaTime;
+		}
 		
 		if (StaticEff1.y < - Height)
 		{
-			StaticEff1.y = Height;
+			StaticEff1.y += 2 * Height;
 		}
 		if (StaticEff2.y < - Height)
 		{
-			StaticEff2.y = Height;
+			StaticEff2.y += 2 * Height;
 		}
 		
 		switch (MenuState)

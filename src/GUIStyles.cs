@@ -14,13 +14,14 @@ public class GUIStyles : MonoBehaviour
 	public static GUIStyle Score, Sheild, Title, TitleL, StatText, BriefingText, CentredText, WrappedCenteredSubTitle, SubTitle, HTitle, CentredSubTitle, TextRed, GUIGameText, GUIGameSmallText, GUIGameTextCentered;
 	public static Color TextColour1;
 	/// <summary>
-	/// Captured once when the class is first used. Start sizes the fonts from this cached value, so
-	/// a resize only takes effect through UpdateFontSizes.
+	/// Captured in Start, where the engine allows screen queries. Start sizes the fonts from this
+	/// cached value, so a resize only takes effect through UpdateFontSizes.
 	/// </summary>
-	static float Width = Screen.width;
+	static float Width;
 
 	void Start () 
 	{
+		Width = Screen.width;
 		Score = new GUIStyle();
 		Score.font = f2;
 		Score.normal.textColor = new Color(0.05f, 0.525f, 0, 1);

@@ -1442,7 +1442,7 @@ public class Strings : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Label of the particle density option. Only the English case returns a particle wording.
+	/// Label of the particle density option.
 	/// </summary>
 	public static string GetOptionsParticles()
 	{
@@ -1451,21 +1451,21 @@ public class Strings : MonoBehaviour {
 		case Globals.LanguageType.English:
 			return "Particle Density";
 		case Globals.LanguageType.French:
-			return "musique";
+			return "Densité des particules";
 		case Globals.LanguageType.German:
-			return "Musik";
+			return "Partikeldichte";
 		case Globals.LanguageType.Spanish:
-			return "música";
+			return "Densidad de partículas";
 		case Globals.LanguageType.Italian:
-			return "musica";
+			return "Densità delle particelle";
 		case Globals.LanguageType.Russian:
-			return "музыка";
+			return "Плотность частиц";
 		case Globals.LanguageType.Chinese:
-			return "音乐";
+			return "粒子密度";
 		case Globals.LanguageType.Korean:
-			return "음악";
+			return "입자 밀도";
 		case Globals.LanguageType.Japanese:
-			return "音楽";
+			return "パーティクル密度";
 		default:
 			return string.Empty;
 		}						
@@ -1594,13 +1594,13 @@ public class Strings : MonoBehaviour {
 		case Globals.LanguageType.German:
 			return "Autokanone";
 		case Globals.LanguageType.Spanish:
-			return "Fuera neurosensorial";
+			return "Autocañón";
 		case Globals.LanguageType.Italian:
-			return "out neurosensoriale";
+			return "Autocannone";
 		case Globals.LanguageType.Russian:
-			return "Из нейросенсорная";
+			return "Автопушка";
 		case Globals.LanguageType.Chinese:
-			return "出感";
+			return "自动炮";
 		case Globals.LanguageType.Korean:
 			return "오토 캐논";
 		case Globals.LanguageType.Japanese:

@@ -6,6 +6,15 @@ namespace UnityEngine
 {
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 
+	// The stand-in calls OnGUI once a frame, as its repaint pass.
+	public enum EventType { Repaint }
+
+	public class Event
+	{
+		public static Event current { get; } = new Event();
+		public EventType type { get { return EventType.Repaint; } }
+	}
+
 	public class GUIStyleState
 	{
 		public Color textColor { get; set; }
@@ -13,6 +22,12 @@ namespace UnityEngine
 
 	public class GUIStyle
 	{
+		public GUIStyle() { }
+		public GUIStyle(GUIStyle other)
+		{
+			alignment = other.alignment; font = other.font; fontSize = other.fontSize; wordWrap = other.wordWrap;
+			normal.textColor = other.normal.textColor;
+		}
 		public TextAnchor alignment { get; set; }
 		public Font font { get; set; }
 		public int fontSize { get; set; }

@@ -171,6 +171,7 @@ namespace UnityEngine
 		public static float Cos(float f) { return (float)Math.Cos(f); }
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static int Max(int a, int b) { return Math.Max(a, b); }
+		public static float Max(float a, float b) { return Math.Max(a, b); }
 		// Unity rounds halves to the even number, as .NET does by default.
 		public static float Round(float f) { return (float)Math.Round(f); }
 	}

@@ -163,7 +163,11 @@ public class CombatTests
 		GUIDraw bar = Find.Draws("BarBG").OrderBy(b => b.Rect.y).ElementAt(1);
 		Play.Do("click " + (bar.Rect.x + 2) + " " + bar.Rect.center.y);
 		Assert.Equal(0f, Globals.MusicVol);
-		Play.Do("click Back", "click Quit", "wait 0.1");
+		// Back on the pause menu, its buttons do not reach the hidden sliders.
+		Play.Do("click Back", "click Play");
+		Assert.False(Globals.Pause);
+		Assert.Equal(1f, Globals.EffectsVol);
+		Play.Do("key Escape", "click Quit", "wait 0.1");
 		Assert.Equal("Inventory", Play.Scene);
 		Assert.Equal(progress, Globals.PlayerProgress);
 	}

@@ -37,6 +37,11 @@ public class MenuTests
 		Play.Do("click Back", "click Cred");
 		Assert.Equal("Credits", Play.Scene);
 		Assert.True(Play.Drawn("Credits"));
+		// The title lies over the background, and the static's two copies stay a screen apart.
+		Assert.True(GUI.Draws.FindIndex(d => d.Text == "Credits") > GUI.Draws.FindIndex(d => d.Texture == "Bg"));
+		Play.Do("wait 21");
+		GUIDraw[] copies = Find.Draws("StaticEffect");
+		Assert.Equal(720, System.Math.Abs(copies[0].Rect.y - copies[1].Rect.y), 2);
 		Play.Do("click Back", "click Lang");
 		Assert.Equal("Language", Play.Scene);
 		Play.Do("click Eng", "click Quit");
@@ -47,7 +52,9 @@ public class MenuTests
 	public void OptionSlidersSetTheVolumesTheirPrefsAndTheSources()
 	{
 		ToMainMenu();
+		Color text = GUIStyles.CentredSubTitle.normal.textColor;
 		Play.Do("click Opt");
+		Assert.Equal(text, GUIStyles.CentredSubTitle.normal.textColor);
 		GUIDraw[] bars = Find.Draws("BarBG");
 		// Effects, music and particles, in the order GUIOptions draws their bars.
 		GUIDraw music = bars.Single(b => b.Rect.y > 300 && b.Rect.y < 500);
@@ -61,6 +68,9 @@ public class MenuTests
 		Play.Do("click " + (effects.Rect.x + 2) + " " + effects.Rect.center.y);
 		Assert.Equal(0f, Globals.EffectsVol);
 		Assert.Equal(0f, Find.One<MenuClick>().GetComponent<AudioSource>().volume);
+		// Near the left end the fill is short, not turned back.
+		Play.Do("click " + (effects.Rect.x + effects.Rect.width * 0.1f) + " " + effects.Rect.center.y);
+		Assert.All(Find.Draws("BarPos"), b => Assert.True(b.Rect.width >= 0));
 	}
 
 	[Fact]
@@ -73,6 +83,7 @@ public class MenuTests
 		Globals.Credits = 500;
 		InvenControl.AddItem(1, 2, 5, 1, 100, 400, 1, 1, false);
 		Play.Do("click OptGer", "click ClearPrefsIcon");
+		Assert.True(Play.Drawn("Partikeldichte"));
 		Assert.Equal(11, Globals.PlayerProgress);
 		Assert.Equal(0, PlayerPrefs.GetInt("Progress"));
 		Assert.Equal(0, PlayerPrefs.GetInt("InvenTotal"));
@@ -94,7 +105,11 @@ public class MenuTests
 		Assert.Equal(0, Find.Draw("L2").Rect.width);
 		Play.Do("click L1");
 		Assert.True(Play.Drawn("Chapter 1 Mission 1:"));
-		Play.Do("click Play");
+		// A held Backspace closes the briefing and no more.
+		GUILevelSelect levels = Find.One<GUILevelSelect>();
+		Play.Do("wait 0.5", "hold Backspace 0.3");
+		Assert.Same(levels, Find.One<GUILevelSelect>());
+		Play.Do("click L1", "click Play");
 		Assert.Equal("C1L1", Play.Scene);
 	}
 
