@@ -46,7 +46,7 @@ public class Ambiance : MonoBehaviour
     {
         if (Generator != null)
         {
-            Object.Destroy(Generator);
+            Object.Destroy(Generator.gameObject);
         }
 
         switch (EnviromentType)
@@ -105,7 +105,7 @@ public class Ambiance : MonoBehaviour
     {
         if (light != null)
         {
-            Object.Destroy(light);
+            Object.Destroy(light.gameObject);
         }
         if (skytorus != null)
         {

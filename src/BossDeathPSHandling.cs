@@ -93,6 +93,6 @@ public class BossDeathPSHandling : MonoBehaviour
             Preset.transform.position += ExplosionVector;
         }
 
-        CombatSounds.DeathExplosion(ExplosionVector);
+        CombatSounds.DeathExplosion(transform.position + ExplosionVector);
     }
 }

@@ -18,11 +18,12 @@ public class ConstantExplosions : MonoBehaviour {
 	private float ExplosionTimer;
 
 	void Start () {
-	
+		ExplosionTimer = Time.time + StartDelay;
 	}
 
 	void Update () {
-		// Explosions run only while Target is null, and then as soon as the timer has passed.
+		// Explosions run only while Target is null, and then once the timer, which starts at
+		// StartDelay, has passed.
 		if (Target == null && ExplosionTimer < Time.time){
 				Explosion ();
 			
@@ -37,8 +38,8 @@ public class ConstantExplosions : MonoBehaviour {
 		delay += ExplosionDelayMin;
 		ExplosionTimer = Time.time + delay;
 
-		// Location is an offset inside the active box. Effects add it to this object's position,
-		// while the sound uses it as a world position.
+		// Location is an offset inside the active box. Effects and the sound add it to this
+		// object's position.
 		Vector3 location = new Vector3 ();
 		location.x = RandomNumGen.GetFloat (ActiveAreaMax.x - ActiveAreaMin.x) + ActiveAreaMin.x;
 		location.y = RandomNumGen.GetFloat (ActiveAreaMax.y - ActiveAreaMin.y) + ActiveAreaMin.y;
@@ -62,7 +63,7 @@ public class ConstantExplosions : MonoBehaviour {
 			Explosion.transform.position += location;
 		}
 		
-		CombatSounds.DeathExplosion (location);
+		CombatSounds.DeathExplosion (transform.position + location);
 	}
 
 }

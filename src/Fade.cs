@@ -12,11 +12,13 @@ public class Fade : MonoBehaviour {
 	public float FadeDelay = 0.5f;
 
 	/// <summary>
-	/// The material and alpha are rewritten every frame, including before FadeOn runs, when the
-	/// alpha of the zero-initialized color is 0.
+	/// The material and alpha are rewritten every frame. Until a fade runs, the color follows the
+	/// material's own, so the write changes nothing.
 	/// </summary>
 	void Update () {
 		Mat = GetComponent<MeshRenderer>().material;
+		if (!FadeActive)
+			color = Mat.color;
 		if (FadeReset){
 			color.a = 1;
 			FadeReset = false;

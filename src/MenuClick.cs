@@ -9,9 +9,9 @@ public class MenuClick : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Every frame resets the volume to full effects level, so the halved level from PlayEffect
-        // only holds until the next Update.
-        GetComponent<AudioSource>().volume = Globals.EffectsVol;
+        // Every frame keeps the volume at the halved effects level that PlayEffect plays at, so an
+        // options change is followed.
+        GetComponent<AudioSource>().volume = Globals.EffectsVol/2;
 		
 	}
     public void PlayEffect()

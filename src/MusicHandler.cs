@@ -102,12 +102,13 @@ public class MusicHandler : MonoBehaviour {
     public static void EndTrack(float Timer)
     {
         // Only the first end call schedules destruction; later calls are ignored until PlayMusic
-        // runs again.
+        // runs again. The ended track no longer counts as playing, so it can be asked for again.
         if (!TrackEnding)
         {
             Destroy(so, Timer);
             so.GetComponent<MusicGOController>().EndTrack(Timer);
             TrackEnding = true;
+            CurrentTrackNum = -1;
         }
     }
 }

@@ -285,9 +285,7 @@ public class ParticleControllerShip : MonoBehaviour {
                     Engine1.enableEmission = true;
                     Engine1.transform.parent = transform;
                     Engine1.transform.localPosition = PosE1;
-                    // The position vector is reused as scale, so this engine is stretched to (0,
-                    // 0, 5). The zero x and y axes flatten it.
-                    Engine1.transform.localScale = PosE1;
+                    Engine1.transform.localScale = Vector3.one;
                 }
                 break;
             case Globals.ShipType.AlienMedium:
@@ -297,14 +295,12 @@ public class ParticleControllerShip : MonoBehaviour {
                     Engine1.enableEmission = true;
                     Engine1.transform.parent = transform;
                     Engine1.transform.localPosition = PosE1;
-                    // Scale again comes from the position, (-6, 0, 20) for this one, so the
-                    // negative x mirrors the system.
-                    Engine1.transform.localScale = PosE1;
+                    Engine1.transform.localScale = Vector3.one;
                     Engine2 = (ParticleSystem)Instantiate(EnginePS1, transform.position, transform.rotation);
                     Engine2.enableEmission = true;
                     Engine2.transform.parent = transform;
                     Engine2.transform.localPosition = PosE2;
-                    Engine2.transform.localScale = PosE2;
+                    Engine2.transform.localScale = Vector3.one;
                 }
                 break;
             // Engine1 uses EnginePS1 and the other three use EnginePS2. If EnginePS1 is missing,

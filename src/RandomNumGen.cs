@@ -2,7 +2,8 @@ using UnityEngine;
 
 public class RandomNumGen : MonoBehaviour {
 
-    private static System.Random Gen;
+    // Ready before any Start, so scripts that start first can draw too.
+    private static System.Random Gen = new System.Random();
 
 	// Use this for initialization
 	void Start () {

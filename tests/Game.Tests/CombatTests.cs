@@ -71,6 +71,9 @@ public class CombatTests
 		// Every hostile is shot down, the chapter end's large ship and its escorts too.
 		Until(() => { foreach (ShipHP s in Find.All<ShipHP>().Where(s => s.tag == "HostileAgent")) s.Health = 0; return Play.Scene != level; }, 12);
 		Assert.Equal(next, Play.Scene);
+		// The ended level's track gives way to the next scene's, the same track included.
+		Play.Do("wait 0.5");
+		Assert.NotNull(Find.One<MusicGOController>());
 	}
 
 	[Fact]

@@ -61,6 +61,8 @@ public class MenuTests
 		Play.Do("click " + (music.Rect.x + music.Rect.width / 2) + " " + music.Rect.center.y);
 		Assert.Equal(0.5f, Globals.MusicVol, 2);
 		Assert.Equal(0.5f, PlayerPrefs.GetFloat("MusicVolume"), 2);
+		// Clicks play at half the effects volume.
+		Assert.Equal(0.5f, Find.One<MenuClick>().GetComponent<AudioSource>().volume);
 		// The menu track plays at a tenth of the music volume.
 		Assert.Equal(0.05f, Find.One<MusicGOController>().GetComponent<AudioSource>().volume, 3);
 

@@ -71,6 +71,10 @@ public class SpecialTests
 	public void TheCapitalShipDiesWithItsTurretsAndDropsItsItems()
 	{
 		Level("C3L8");
+		// Its burning starts ten seconds in, even with nothing holding it back.
+		Find.One<ConstantExplosions>().Target = null;
+		Play.Do("wait 1");
+		Assert.DoesNotContain(EngineLoop.Objects, o => o.name == "ExploPS1(Clone)");
 		// A turret fires once it is inside the side walls, and the player's shots reach the one
 		// in front.
 		CapitalshipDeathScript capital = Find.One<CapitalshipDeathScript>();
@@ -91,6 +95,8 @@ public class SpecialTests
 			turret.GetComponent<ShipHP>().Health = 0;
 		Play.Do("wait 0.2");
 		Assert.True(capital.GetComponent<ShipHP>().Dying);
+		// Its death explosions are heard where it is.
+		Assert.Contains(Find.All<AudioSource>(), a => a.clip != null && a.clip.name == "Explosion" && (a.transform.position - capital.transform.position).magnitude < 1);
 		// Five rolls; a roll of the eighth kind makes no item.
 		Assert.InRange(InvenControl.InvenTotal - items, 1, 5);
 		for (int i = 0; i < 100 && Play.Scene == "C3L8"; i++)
@@ -130,6 +136,10 @@ public class SpecialTests
 	{
 		Play.Start();
 		Play.Do("click Eng");
+		// The showcase picks its backdrop after the first one is built, and only its own light
+		// and generator are left.
+		string[] backdrop = { "DayLight(Clone)", "NightLight(Clone)", "SpaceLight1(Clone)", "CloudGenerator(Clone)", "DustGenerator2(Clone)" };
+		Assert.Equal(2, EngineLoop.Objects.Count(o => backdrop.Contains(o.name)));
 		HashSet<ShipHP> hostiles = new HashSet<ShipHP>();
 		bool allyShots = false, hostileShots = false;
 		for (int i = 0; i < 40; i++)
