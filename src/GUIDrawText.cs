@@ -115,7 +115,8 @@ public class GUIDrawText : MonoBehaviour
 		Rect ShadowPos = new Rect();
 		GUIStyle ShadowStyle = new GUIStyle();
 		
-		// TestStyle is a copy, so the caller's style keeps its colour and alignment.
+		// TestStyle is a copy with the override alignment, so the caller's style is left as it
+		// was.
 		GUIStyle TestStyle = new GUIStyle(Style);
 		
 		int XOffset = RandomNumGen.GetInt(ShadowSize*2)/2;
@@ -128,13 +129,6 @@ public class GUIDrawText : MonoBehaviour
 		ShadowStyle.wordWrap = Style.wordWrap;
 		ShadowStyle.normal.textColor = color;
 		ShadowStyle.alignment = AlignmentOverride;
-		
-		TestStyle.font = Style.font;
-		TestStyle.fontSize = Style.fontSize;
-		TestStyle.wordWrap = Style.wordWrap;
-		TestStyle.normal.textColor = Style.normal.textColor;
-		
-		TextAnchor Alignment = Style.alignment;
 		
 		TestStyle.alignment = AlignmentOverride;
 		
@@ -152,8 +146,6 @@ public class GUIDrawText : MonoBehaviour
 		GUI.Label(ShadowPos, Text, ShadowStyle);
 		
 		GUI.Label(Pos, Text, TestStyle);
-		
-		Style.alignment = Alignment;
 	}
 	
 	public static void DrawTextWithBackground(Rect Pos, GUIStyle Style, Color32 color, int ShadowSize, string Text, Texture BG)
