@@ -409,15 +409,15 @@ public class GUIShop : MonoBehaviour {
 			if (ConvMP.x > SellR.xMin && ConvMP.x < SellR.xMax && ConvMP.y > SellR.yMin && ConvMP.y < SellR.yMax)
 			{
 				// Walks every flagged inventory cell and sells it by its flat index (column + row
-				// * 7, where 7 equals SlotsH, plus the scroll offset). Flags are cleared after the
-				// first sale, so later cells in the same pass are not sold.
+				// * SlotsH, plus the scroll offset). Flags are cleared after the first sale, so
+				// later cells in the same pass are not sold.
 				for (int x = 0; x < SlotsV; x ++)
 				{
 					for (int i = 0; i < SlotsH; i ++)
 					{
 						if(InvenSelected[i, x] == 1)
 						{
-							InvenControl.SellItems(i + x * 7 + InvenDisplayOffset);
+							InvenControl.SellItems(i + x * SlotsH + InvenDisplayOffset);
 							InvenItemSelected = -1;
 							UnselectItems(false, false);
 						}

@@ -969,9 +969,8 @@ public class InvenControl : MonoBehaviour
 		}
 
 		/// <summary>
-		/// ForcedRarity is not used here. Subtype 1..8 chooses the formula below. The method passes
-		/// Refire, HP and Speed into NewGenerator's Speed, Unused1 and Unused2, which land in
-		/// columns 2, 3 and 4.
+		/// ForcedRarity is not used here. Subtype 1..8 chooses the formula below. Refire, HP and
+		/// Speed land in columns 2, 3 and 4.
 		/// </summary>
 		public static void GenerateGenerator(int ForcedRarity, bool Shop, float Strength)
 		{
@@ -1087,21 +1086,21 @@ public class InvenControl : MonoBehaviour
 		/// Type here counts from 1 (1 weapon .. 4 generator), but the stored column 0 counts from
 		/// 0. Any Type outside 1..4 adds nothing.
 		/// </summary>
-		public static void NewItem(float Type, float SubType, float Stat1, float State2, float Stat3, float Value, float Rarity, float LevelReq, bool Shop)
+		public static void NewItem(float Type, float SubType, float Stat1, float Stat2, float Stat3, float Value, float Rarity, float LevelReq, bool Shop)
 		{
 			switch((int)Type)
 			{
 				case 1:	//Weapon
-					NewGun(SubType, Stat1, State2, Stat3, Value, Rarity, LevelReq, Shop);
+					NewGun(SubType, Stat1, Stat2, Stat3, Value, Rarity, LevelReq, Shop);
 					break;
 				case 2:	//Hull
-					NewHull(SubType, Stat1, State2, Stat3, Value, Rarity, LevelReq, Shop);
+					NewHull(SubType, Stat1, Stat2, Stat3, Value, Rarity, LevelReq, Shop);
 					break;
 				case 3:	//Sheild
-					NewShield(SubType, Stat1, State2, Stat3, Value, Rarity, LevelReq, Shop);
+					NewShield(SubType, Stat1, Stat2, Stat3, Value, Rarity, LevelReq, Shop);
 					break;
 				case 4:	//Generator
-					NewGenerator(SubType, Stat1, State2, Stat3, Value, Rarity, LevelReq, Shop);
+					NewGenerator(SubType, Stat1, Stat2, Stat3, Value, Rarity, LevelReq, Shop);
 					break;
 			}
 		}
@@ -1198,15 +1197,15 @@ public class InvenControl : MonoBehaviour
 			}
 		}
 
-		public static void NewGenerator(float Type, float Speed, float Unused1, float Unused2, float Value, float Rarity, float Level, bool Shop)
+		public static void NewGenerator(float Type, float Refire, float HP, float Speed, float Value, float Rarity, float Level, bool Shop)
 		{
 			if (Shop)
 			{
 				ShopInventory[ShopInvenTotal,0] = 3;
 				ShopInventory[ShopInvenTotal,1] = Type;
-				ShopInventory[ShopInvenTotal,2] = Speed;
-				ShopInventory[ShopInvenTotal,3] = Unused1;
-				ShopInventory[ShopInvenTotal,4] = Unused2;
+				ShopInventory[ShopInvenTotal,2] = Refire;
+				ShopInventory[ShopInvenTotal,3] = HP;
+				ShopInventory[ShopInvenTotal,4] = Speed;
 				ShopInventory[ShopInvenTotal,5] = Value;
 				ShopInventory[ShopInvenTotal,6] = Rarity;
 				ShopInventory[ShopInvenTotal,7] = Level;
@@ -1216,9 +1215,9 @@ public class InvenControl : MonoBehaviour
 			{
 				Inventory[InvenTotal,0] = 3;
 				Inventory[InvenTotal,1] = Type;
-				Inventory[InvenTotal,2] = Speed;
-				Inventory[InvenTotal,3] = Unused1;
-				Inventory[InvenTotal,4] = Unused2;
+				Inventory[InvenTotal,2] = Refire;
+				Inventory[InvenTotal,3] = HP;
+				Inventory[InvenTotal,4] = Speed;
 				Inventory[InvenTotal,5] = (int)(Value/5f);
 				Inventory[InvenTotal,6] = Rarity;
 				Inventory[InvenTotal,7] = Level;
