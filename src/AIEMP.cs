@@ -51,8 +51,8 @@ public class AIEMP : MonoBehaviour
 		EMPInstance.GetComponent<EMPEffector>().AIOwner = true;
 		EMPInstance.GetComponent<EMPEffector>().Duration = EMPDuration; 
 		EMPInstance.GetComponent<EMPEffector>().LifeSpan = EMPLifeSpan;
-		ParticleSystem EffectInstance1 = Instantiate (EMP1, transform.position, new Quaternion()) as ParticleSystem;
-		ParticleSystem EffectInstance2 = Instantiate (EMP2, transform.position, new Quaternion()) as ParticleSystem;
+		Instantiate (EMP1, transform.position, new Quaternion());
+		Instantiate (EMP2, transform.position, new Quaternion());
 		Light LightInstance = Instantiate (EMPLight, transform.position, transform.rotation) as Light;
 		// The light is pushed 30 units along Z from the ship.
 		LightInstance.transform.position = new Vector3(transform.position.x,transform.position.y,transform.position.z+30);

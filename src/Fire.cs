@@ -263,16 +263,16 @@ public class Fire : MonoBehaviour{
     private void FireStraight(Rigidbody Proj, int Damage, float LifeSpan, float MuzzleVel, float SpreadSize, Vector3 Rotation)
     {
         //Used to make Player projectiles non accurate
-        float ID = RandomNumGen.GetFloat(SpreadSize);
+        float Offset = RandomNumGen.GetFloat(SpreadSize);
         // Centers the offset on zero: a SpreadSize of 25 gives an offset between -12.5 and 12.5
         // degrees.
-        ID = ID - (SpreadSize / 2);
+        Offset = Offset - (SpreadSize / 2);
 
         var spawn = (Rigidbody)Instantiate(Proj, transform.position, Quaternion.Euler(Rotation));
         // Sets the velocity in the x-y plane from the z angle minus Direction plus the offset.
         // Example: z 90, Direction 90 and offset 0 give angle 0, so the shot moves along +x at
         // MuzzleVel.
-        spawn.velocity = new Vector2(Mathf.Cos((((spawn.gameObject.transform.rotation.eulerAngles.z - Direction + ID) * Mathf.PI) / 180)), Mathf.Sin((((spawn.gameObject.transform.rotation.eulerAngles.z - Direction + ID) * Mathf.PI) / 180))) * MuzzleVel;
+        spawn.velocity = new Vector2(Mathf.Cos((((spawn.gameObject.transform.rotation.eulerAngles.z - Direction + Offset) * Mathf.PI) / 180)), Mathf.Sin((((spawn.gameObject.transform.rotation.eulerAngles.z - Direction + Offset) * Mathf.PI) / 180))) * MuzzleVel;
         spawn.GetComponent<Projectile>().LifeSpan = LifeSpan;
         spawn.GetComponent<Projectile>().Damage = Damage;
     }

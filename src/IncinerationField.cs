@@ -36,18 +36,18 @@ public class IncinerationField : MonoBehaviour
         {
             // With Damage 1 and a deltaTime of 0.016, the product truncates to 0 and is then
             // raised to 1, so each tick usually deals 1.
-            damage = (int)((float)Damage * Time.deltaTime);
+            damage = (int)(Damage * Time.deltaTime);
             if(damage < 1)
             {
                 damage = 1;
             }
-            if(coll.GetComponent<Collider>().tag =="Shield")
+            if(coll.tag =="Shield")
             {
                 // A shield collider's parent must have a ShipHP. An empty shield neither takes the
                 // hit nor starts the tick delay.
                 if (coll.gameObject.transform.parent.GetComponent<ShipHP>().Shield > 0)
                 {
-                    coll.GetComponent<Collider>().GetComponentInChildren<ShieldController>().Hit((int)damage);
+                    coll.GetComponentInChildren<ShieldController>().Hit((int)damage);
                     SpawnPS(transform.position);
                 }
             }
@@ -63,6 +63,6 @@ public class IncinerationField : MonoBehaviour
     {
         NextDamageTick = Time.time + DamageTickRegulatiry;
         CombatSounds.IFOnHit(transform.position);
-        ParticleSystem PS = (ParticleSystem)Instantiate(OnHit1, Position, new Quaternion());
+        Instantiate(OnHit1, Position, new Quaternion());
     }
 }

@@ -64,8 +64,8 @@ public class PlayerAbilityHandler : MonoBehaviour {
 		Field.GetComponent<EMPEffector>().Duration=EMPDuration;
 		Field.GetComponent<EMPEffector>().LifeSpan=EMPLifeSpan;
 		
-		ParticleSystem P1=(ParticleSystem)Instantiate(EMP1,transform.position,new Quaternion());
-		ParticleSystem P2=(ParticleSystem)Instantiate(EMP2,transform.position,new Quaternion());
+		Instantiate(EMP1,transform.position,new Quaternion());
+		Instantiate(EMP2,transform.position,new Quaternion());
 		Light L=(Light)Instantiate(EMPLight,transform.position,transform.rotation);
 		// The light is moved 30 units along z from the ship.
 		L.transform.position=new Vector3(transform.position.x,transform.position.y,transform.position.z+30);
@@ -75,7 +75,7 @@ public class PlayerAbilityHandler : MonoBehaviour {
 	private void ActivateShieldBoost(){
 		
 		GetComponent<ShipHP>().ShieldBoost();
-		Light P2=(Light)Instantiate(ShieldBoostLight,transform.position,transform.rotation);
+		Instantiate(ShieldBoostLight,transform.position,transform.rotation);
 		
 		Timer = Time.time + Refire;
 		CombatSounds.ShieldBoostOn(this.gameObject);
