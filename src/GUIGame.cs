@@ -234,11 +234,11 @@ public class GUIGame : MonoBehaviour {
 					gameObject.GetComponentInChildren<PlayerAbilityHandler>().Activate();
 				}
 				
-				Touch[] oneFinger = Input.touches;
+				Touch[] touches = Input.touches;
 				
 				// Touch y is flipped to GUI coordinates like the mouse position above.
 				for(int i=0;i<Input.touchCount;i++){
-					if(oneFinger[i].position.x > AbilityBG.x && oneFinger[i].position.x < (AbilityBG.x + AbilityBG.width) && Height - oneFinger[i].position.y > AbilityBG.y && Height - oneFinger[i].position.y < (AbilityBG.y + AbilityBG.height)){
+					if(touches[i].position.x > AbilityBG.x && touches[i].position.x < (AbilityBG.x + AbilityBG.width) && Height - touches[i].position.y > AbilityBG.y && Height - touches[i].position.y < (AbilityBG.y + AbilityBG.height)){
 						gameObject.GetComponentInChildren<PlayerAbilityHandler>().Activate();
 					}
 				}
@@ -271,7 +271,7 @@ public class GUIGame : MonoBehaviour {
 			PlayerInfo = Camera.main.transform.GetComponentInChildren<ShipHP>();
 		}
 		
-		if(PlayerInfo != null && PlayerInfo.GetComponent<ShipHP>().Health > 0){
+		if(PlayerInfo != null && PlayerInfo.Health > 0){
 			#region Player GUI Variables
 			Width = Screen.width;
 			Height = Screen.height;
@@ -360,9 +360,8 @@ public class GUIGame : MonoBehaviour {
 			
 			GUI.DrawTexture(BGR, BG);
 			
-			// The ability button and its text are drawn only when the ability type is not the zero
-			// value.
-			if((int)PlayerInfo.gameObject.GetComponent<PlayerAbilityHandler>().Type != 0){
+			// The ability button and its text are drawn only when an ability is equipped.
+			if(PlayerInfo.gameObject.GetComponent<PlayerAbilityHandler>().Type != PlayerAbilityHandler.AbilityType.None){
 				GUI.DrawTexture(AbilityBG, AbilityBGTex);
 				GUIDrawText.DrawTextFullBorderShake(AbilityText, GUIStyles.GUIGameTextCentered, new Color32(26, 255, 0, 50), 1, PlayerInfo.gameObject.GetComponent<PlayerAbilityHandler>().GetAbilityReadyString());
 			}

@@ -15,7 +15,7 @@ public class GUIPrologue : MonoBehaviour {
     private Rect BriefingText;
     // Brief and BriefNum are the core of the text, important for formatting tweaking
     private string Brief = string.Empty;
-    // BriefNum is the first 20 characters of the Brief string
+    // BriefNum is the brief's heading, cut at its length in the current language
     private string BriefNum = string.Empty;
 
     // So we can resolution independent GUI positions
@@ -118,7 +118,7 @@ public class GUIPrologue : MonoBehaviour {
             StaticEff2.y += 2 * Height;
 
         // Brief area
-        BriefingText = new Rect(Width * 0.075f, Height * (float)0.2 - ScrollOffset * ScrollCount, Width * 0.725f, Height * 3f);
+        BriefingText = new Rect(Width * 0.075f, Height * 0.2f - ScrollOffset * ScrollCount, Width * 0.725f, Height * 3f);
 
         // GUI Text
         // Uses first part crafted of string
@@ -271,41 +271,41 @@ public class GUIPrologue : MonoBehaviour {
     void SplitBriefNum() {
         // The heading's length in each language is where the subtitle ends and the text begins.
         // Languages not listed keep 20.
-        int id = 20;
+        int charNum = 20;
         switch (Globals.Language) {
             case Globals.LanguageType.English:
-                id = 20;
+                charNum = 20;
                 break;
             case Globals.LanguageType.French:
-                id = 21;
+                charNum = 21;
                 break;
             case Globals.LanguageType.German:
-                id = 20;
+                charNum = 20;
                 break;
             case Globals.LanguageType.Spanish:
-                id = 20;
+                charNum = 20;
                 break;
             case Globals.LanguageType.Italian:
-                id = 22;
+                charNum = 22;
                 break;
             case Globals.LanguageType.Russian:
-                id = 17;
+                charNum = 17;
                 break;
             case Globals.LanguageType.Chinese:
-                id = 7;
+                charNum = 7;
                 break;
             case Globals.LanguageType.Korean:
-                id = 10;
+                charNum = 10;
                 break;
             case Globals.LanguageType.Japanese:
-                id = 11;
+                charNum = 11;
                 break;
         }
-        if (Brief.Length > id) {
-            BriefNum = Brief.Remove(id);
+        if (Brief.Length > charNum) {
+            BriefNum = Brief.Remove(charNum);
         }
-        // Remove(0, id) throws ArgumentOutOfRangeException when Brief is shorter than its
+        // Remove(0, charNum) throws ArgumentOutOfRangeException when Brief is shorter than its
         // heading, so every briefing text must be at least that long.
-        Brief = Brief.Remove(0, id);
+        Brief = Brief.Remove(0, charNum);
     }
 }
