@@ -54,11 +54,11 @@ public class BossDeathPSHandling : MonoBehaviour
     {
         // Delay is ExplosionDelayMin plus half a random share of the range. With the defaults, if
         // GetFloat(n) stays within 0 to n, that gives 0.2 to 1.6 seconds.
-        float timetemp = RandomNumGen.GetFloat(ExplosionDelayMax - ExplosionDelayMin);
-        timetemp /= 2;
-        timetemp += ExplosionDelayMin;
+        float delay = RandomNumGen.GetFloat(ExplosionDelayMax - ExplosionDelayMin);
+        delay /= 2;
+        delay += ExplosionDelayMin;
 
-        ExplosionTimer = Time.time + timetemp;
+        ExplosionTimer = Time.time + delay;
 
         Vector3 ExplosionVector;
         ExplosionVector = new Vector3();

@@ -189,8 +189,7 @@ public class CombatSounds : MonoBehaviour {
 	/// </summary>
 	private static void ExplosiveOnHit(Vector3 Position){
 		GameObject newObj = (GameObject)Instantiate(soundObject, Position, new Quaternion());
-		int num = RandomNumGen.GetInt(1);
-		switch(num){
+		switch(RandomNumGen.GetInt(1)){
             case 1 : newObj.GetComponent<AudioSource>().clip = explosiveHit; break;
 		}		
 		newObj.GetComponent<AudioSource>().volume = (Globals.EffectsVol) / 2;
@@ -199,8 +198,7 @@ public class CombatSounds : MonoBehaviour {
 
 	public static void IFOnHit(Vector3 Position){
 		GameObject newObj = (GameObject)Instantiate(soundObject, Position, new Quaternion());
-		int num = RandomNumGen.GetInt(1);
-		switch(num){
+		switch(RandomNumGen.GetInt(1)){
             case 1 : newObj.GetComponent<AudioSource>().clip = ifHit; break;
 		}		
 		// Dividing by 1.5 makes this louder than the other hits: EffectsVol 0.9 gives 0.6, against

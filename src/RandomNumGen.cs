@@ -14,16 +14,12 @@ public class RandomNumGen : MonoBehaviour {
     {
 
         // Result lies in [0, Range), e.g. Range 5 gives up to just under 5.
-        float r1 = (float)((Gen.NextDouble()) * Range);
-        
-        return r1;
+        return (float)(Gen.NextDouble() * Range);
     }
     public static int GetInt(int Range)
     {
 
         // Result lies in 1 to Range inclusive, e.g. Range 6 gives 1 to 6.
-        int r1 = (int)(Gen.NextDouble() * Range) + 1;
-
-        return r1;
+        return (int)(Gen.NextDouble() * Range) + 1;
     }
 }

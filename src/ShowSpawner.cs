@@ -67,7 +67,7 @@ public class ShowSpawner : MonoBehaviour
 		// here.
 		if(Globals.ActiveAllyAgents < LeftSpawnLimit)
 		{
-			Rigidbody ShipBody = new Rigidbody();;
+			Rigidbody ShipBody = new Rigidbody();
 
 			// AlienStrong has no case here. ShipBody then keeps the constructed Rigidbody, which
 			// has no AIControl.
