@@ -48,7 +48,7 @@ public static class Program
 		return 0;
 	}
 
-	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+	static float ParseFloat(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
 	public static void Frames(float seconds)
 	{
@@ -81,32 +81,32 @@ public static class Program
 					if (d == null) { Console.WriteLine("Nothing drawn named " + p[1]); return; }
 					MoveMouse(d.Rect.center.x, d.Rect.center.y);
 				}
-				else MoveMouse(F(p[1]), F(p[2]));
+				else MoveMouse(ParseFloat(p[1]), ParseFloat(p[2]));
 				Press(Step);
 				break;
 			case "mouse":
-				MoveMouse(F(p[1]), F(p[2]));
-				Press(F(p[3]));
+				MoveMouse(ParseFloat(p[1]), ParseFloat(p[2]));
+				Press(ParseFloat(p[3]));
 				break;
 			case "key":
 			case "hold":
 				KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), p[1], true);
 				Input.SetKey(key, true);
-				Frames(p[0] == "hold" ? F(p[2]) : Step);
+				Frames(p[0] == "hold" ? ParseFloat(p[2]) : Step);
 				Input.SetKey(key, false);
 				Frames(Step);
 				break;
 			case "scroll":
-				Input.ScrollWheel = F(p[1]);
+				Input.ScrollWheel = ParseFloat(p[1]);
 				Frames(Step);
 				break;
 			case "touch":
-				Input.touches = new[] { new Touch { position = new Vector2(F(p[1]), Screen.height - F(p[2])) } };
-				MoveMouse(F(p[1]), F(p[2]));
+				Input.touches = new[] { new Touch { position = new Vector2(ParseFloat(p[1]), Screen.height - ParseFloat(p[2])) } };
+				MoveMouse(ParseFloat(p[1]), ParseFloat(p[2]));
 				Press(Step);
 				break;
 			case "wait":
-				Frames(F(p[1]));
+				Frames(ParseFloat(p[1]));
 				break;
 			case "screen":
 				// A text drawn several times over (its border and shadow) is printed once.

@@ -51,7 +51,7 @@ namespace UnityEngine
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
 		// A zero quaternion (new Quaternion()) acts as the identity, as Unity treats it.
-		Quaternion N { get { return x == 0 && y == 0 && z == 0 && w == 0 ? identity : this; } }
+		Quaternion OrIdentity { get { return x == 0 && y == 0 && z == 0 && w == 0 ? identity : this; } }
 
 		static Quaternion Axis(float deg, float ax, float ay, float az)
 		{
@@ -66,7 +66,7 @@ namespace UnityEngine
 
 		public static Quaternion operator *(Quaternion a, Quaternion b)
 		{
-			a = a.N; b = b.N;
+			a = a.OrIdentity; b = b.OrIdentity;
 			Quaternion q = new Quaternion(
 				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
 				a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
@@ -79,7 +79,7 @@ namespace UnityEngine
 
 		public static Vector3 operator *(Quaternion q, Vector3 v)
 		{
-			q = q.N;
+			q = q.OrIdentity;
 			Vector3 u = new Vector3(q.x, q.y, q.z);
 			Vector3 t = Cross(u, v) * 2;
 			return v + t * q.w + Cross(u, t);
@@ -87,7 +87,7 @@ namespace UnityEngine
 
 		static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 
-		public static Quaternion Inverse(Quaternion q) { q = q.N; return new Quaternion(-q.x, -q.y, -q.z, q.w); }
+		public static Quaternion Inverse(Quaternion q) { q = q.OrIdentity; return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
 		// The rotation that turns forward (+z) to the direction, with up kept as near +y as it goes.
 		public static Quaternion LookRotation(Vector3 dir)
@@ -103,7 +103,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				Quaternion q = N;
+				Quaternion q = OrIdentity;
 				Vector3 c0 = q * new Vector3(1, 0, 0), c1 = q * new Vector3(0, 1, 0), c2 = q * new Vector3(0, 0, 1);
 				// Matrix entries m[row][col]: column j is the rotated j axis.
 				float m12 = c2.y, m02 = c2.x, m22 = c2.z, m10 = c0.y, m11 = c1.y, m00 = c0.x, m20 = c0.z;
@@ -154,8 +154,8 @@ namespace UnityEngine
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
 		public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
-		public static implicit operator Color32(Color c) { return new Color32(B(c.r), B(c.g), B(c.b), B(c.a)); }
-		static byte B(float f) { return (byte)Math.Max(0, Math.Min(255, Math.Round(f * 255))); }
+		public static implicit operator Color32(Color c) { return new Color32(ToByte(c.r), ToByte(c.g), ToByte(c.b), ToByte(c.a)); }
+		static byte ToByte(float f) { return (byte)Math.Max(0, Math.Min(255, Math.Round(f * 255))); }
 	}
 
 	public struct Color32
